@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CyroNix.Common;
 
-namespace CyroNix
+namespace CyroNix.Common
 {
     class Data
     {

@@ -181,7 +181,7 @@ namespace CyroNix.Common
         public static bool MeasermentStart()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.MM);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.Meas);
 
             // データ初期化
             Data.ClearMeasData();
@@ -214,7 +214,7 @@ namespace CyroNix.Common
         public static bool Send_CM_Meas()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.CM_Meas);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.SettingEnd);
 
             // 受信開始
             ComunicationStart();
@@ -231,7 +231,7 @@ namespace CyroNix.Common
         public static bool SendCM_Setting()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.CM_Setting);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.SettingStart);
 
             // 受信開始
             ComunicationStart();
@@ -248,7 +248,7 @@ namespace CyroNix.Common
         public static bool Send_R1()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.R1);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.ReadMode1);
 
             // 受信開始
             ComunicationStart();
@@ -265,7 +265,7 @@ namespace CyroNix.Common
         public static bool Send_R2()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.R2);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.ReadMode2);
 
             // 受信開始
             ComunicationStart();
@@ -282,7 +282,7 @@ namespace CyroNix.Common
         public static bool Send_W1()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.W1);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.WriteMode1);
 
             // 受信開始
             ComunicationStart();
@@ -299,7 +299,7 @@ namespace CyroNix.Common
         public static bool Send_W2()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.W2);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.WriteMode2);
 
             // 受信開始
             ComunicationStart();
@@ -316,7 +316,7 @@ namespace CyroNix.Common
         public static bool Send_SD()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.SD);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.AdjTime);
 
             // 受信開始
             ComunicationStart();
@@ -336,7 +336,7 @@ namespace CyroNix.Common
             m_ComTimeOut = m_ComTimeOutForLog;
 
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.GL);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.LogGet);
 
             // 受信データ初期化
             Data.ClearLogData();
@@ -359,7 +359,7 @@ namespace CyroNix.Common
             m_ComTimeOut = m_ComTimeOutForLog;
 
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.DL);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.LogClaer);
 
             // 受信開始
             ComunicationStart();
@@ -377,7 +377,7 @@ namespace CyroNix.Common
         public static bool Send_RD()
         {
             // コマンド作成
-            m_CmdProc.CmdMode(CmdProc.CmdModeNo.RD);
+            m_CmdProc.CmdMode(CmdProc.CmdModeNo.ReadCaribData);
 
             // 受信開始
             ComunicationStart();
