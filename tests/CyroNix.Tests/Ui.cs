@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace CyroNix.Tests
+{
+    // 画面の操作: show (ShowDialog など)の間、タイマーで steps を1つずつ実行し、MessageBox に answers で答える
+    static class Ui
+    {
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        // 表示された MessageBox の文言("見出し:本文")を返す
+        public static List<string> Run(Action show, DialogResult[] answers, params Func<bool>[] steps)
+        {
+            var messages = new List<string>();
+            var answerQueue = new Queue<DialogResult>(answers);
+            int next = 0, idle = 0;
+            bool busy = false;
+            var timer = new Timer { Interval = 50 };
+            var invoker = new Control();
+            invoker.CreateControl();
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box != null)
+                {
+                    messages.Add(box.Text + ":" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    DialogResult answer = answerQueue.Count > 0 ? answerQueue.Dequeue() : DialogResult.OK;
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
+                    button.PerformClick();
+                    return;
+                }
+                if (busy)
+                {
+                    return;
+                }
+                if (next >= steps.Length)
+                {
+                    if (++idle > 200)
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                    }
+                    return;
+                }
+                busy = true;
+                invoker.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        if (steps[next]())
+                        {
+                            next++;
+                            idle = 0;
+                        }
+                        else if (++idle > 600)
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                        }
+                    }
+                    finally
+                    {
+                        busy = false;
+                    }
+                }));
+            };
+            timer.Start();
+            try
+            {
+                show();
+            }
+            finally
+            {
+                timer.Dispose();
+                invoker.Dispose();
+            }
+            if (next < steps.Length)
+            {
+                throw new Exception("steps not done: " + next + "/" + steps.Length);
+            }
+            return messages;
+        }
+
+        public static Func<bool> Do(Action action)
+        {
+            return () => { action(); return true; };
+        }
+    }
+}
