@@ -51,6 +51,9 @@ namespace CyroNix.Common
             public UInt32 Mode3ScaleFull;           // センサーフルスケール
             public int Mode3ScaleMinus;             // センサーマイナス側フルスケール
             public short Mode3SelctCompoundGauge;   // 連成計
+            public short AnalogIV;                  // アナログ出力の電流・電圧(フレームに無し)
+            public byte StdUnit;                    // 標準単位(フレームに無し)
+            public short CompHystHiLoSet;           // ヒステリシス上下限設定(フレームに無し)
         }
 
         // 機器設定条件(R2/W2)
@@ -115,6 +118,12 @@ namespace CyroNix.Common
         public static double DecimalpointOverMagnification()
         {
             return Magnification(GetDecimalpoint());
+        }
+
+        // ユーザスケール小数点位置から整数値への倍率
+        public static double DecimalpointOverMagnification2()
+        {
+            return Magnification(Mode1WriteData.U_Decimalpoint);
         }
 
         // 機器のスケール上限

@@ -14,7 +14,7 @@ namespace CyroNix
         {
             TxtScaleMainus.DecimalPlace = ScaleDecimalpoint(Common.Mode.Mode1WriteData.U_Decimalpoint);
             TxtScaleMainus.MaxValue = 0;
-            TxtScaleMainus.MinValue = 0 - ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
+            TxtScaleMainus.MinValue = 0 - (decimal)ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
 
             try
             {
@@ -51,8 +51,8 @@ namespace CyroNix
         private void TxtScaleZero_Leave_1(object sender, EventArgs e)
         {
             TxtScaleZero.DecimalPlace = ScaleDecimalpoint(Common.Mode.Mode1WriteData.U_Decimalpoint);
-            TxtScaleZero.MaxValue = ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
-            TxtScaleZero.MinValue = 0 - ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
+            TxtScaleZero.MaxValue = (decimal)ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
+            TxtScaleZero.MinValue = 0 - (decimal)ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
 
             // ゼロ点		-99,999,999 ～ +99,999,999(1LSB=0.001~1 digit)
             try
@@ -81,8 +81,8 @@ namespace CyroNix
         private void TxtScaleFull_Leave_1(object sender, EventArgs e)
         {
             TxtScaleFull.DecimalPlace = ScaleDecimalpoint(Common.Mode.Mode1WriteData.U_Decimalpoint);
-            TxtScaleFull.MaxValue = ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
-            TxtScaleFull.MinValue = ScaleMinValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
+            TxtScaleFull.MaxValue = (decimal)ScaleMaxValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
+            TxtScaleFull.MinValue = (decimal)ScaleMinValue(Common.Mode.Mode1WriteData.U_Decimalpoint);
 
             // フルスケール	1 ～ +99,999,999 (1LSB=0.001 ～ 1digit)
             try

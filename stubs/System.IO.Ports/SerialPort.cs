@@ -4,6 +4,7 @@
 // read after the DataReceived event, as on a real line.
 using System.Collections.Generic;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace System.IO.Ports
@@ -11,6 +12,7 @@ namespace System.IO.Ports
     public class SerialPort
     {
         private const string PORT = "COM3";
+        private const int TURNAROUND_MS = 5;        // 機器がコマンドを受けてから応答するまで
 
         private readonly Queue<byte> m_Received = new Queue<byte>();
         private readonly StringBuilder m_Sent = new StringBuilder();
@@ -97,7 +99,8 @@ namespace System.IO.Ports
                     if (stx >= 0)
                     {
                         string frame = text.Substring(stx + 1);
-                        m_Gauge = m_Gauge.ContinueWith(_ => StandIn.Gauge.Instance.Command(frame, Receive));
+                        int delay = TURNAROUND_MS + (frame.Length + 2) * 11 * 1000 / BaudRate;    // 回線上の時間(1文字11ビット)
+                        m_Gauge = m_Gauge.ContinueWith(_ => { Thread.Sleep(delay); StandIn.Gauge.Instance.Command(frame, Receive); });
                     }
                 }
             }

@@ -26,17 +26,27 @@ namespace CyroNix.Tests
             var answerQueue = new Queue<DialogResult>(answers);
             int next = 0, idle = 0;
             bool busy = false;
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             var invoker = new Control();
             invoker.CreateControl();
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null && !box.Visible)
+                {
+                    return;
+                }
                 if (box != null)
                 {
                     messages.Add(box.Text + ":" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                    DialogResult answer = answerQueue.Count > 0 ? answerQueue.Dequeue() : DialogResult.OK;
-                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
+                    // 次の答えのボタンが無い MessageBox には最初のボタンで答える
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => answerQueue.Count > 0 && b.DialogResult == answerQueue.Peek());
+                    if (button != null)
+                    {
+                        answerQueue.Dequeue();
+                    }
+                    button = button ?? box.Controls.OfType<Button>().First();
                     button.PerformClick();
                     return;
                 }
@@ -64,8 +74,14 @@ namespace CyroNix.Tests
                         }
                         else if (++idle > 600)
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                            throw new TimeoutException("step " + next);
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? ex;
+                        next = steps.Length;
+                        idle = 200;
                     }
                     finally
                     {
@@ -82,6 +98,10 @@ namespace CyroNix.Tests
             {
                 timer.Dispose();
                 invoker.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new Exception("step failed", failure);
             }
             if (next < steps.Length)
             {

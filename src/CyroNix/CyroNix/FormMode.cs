@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CyroNix.CustomControlLibrary;
 using CyroNix.Common;
-using CyroNix.Protect;
 
 namespace CyroNix
 {
@@ -221,6 +220,49 @@ namespace CyroNix
         private Marlboroman.Windows.Forms.CustomTextBox TxtScaleMainus;
         private Marlboroman.Windows.Forms.CustomTextBox TxtScaleFull;
         private ComboBox CmbBoxUUnit;
+        private PictureBox pictureBox1;
+        private PictureBox pictureBox2;
+        private PictureBox pictureBox3;
+        private PictureBox pictureBox4;
+        private PictureBox pictureBox5;
+        private PictureBox pictureBox6;
+        private PictureBox pictureBox7;
+        private PictureBox pictureBox8;
+        private PictureBox pictureBox9;
+        private PictureBox pictureBox10;
+        private PictureBox pictureBox11;
+        private PictureBox pictureBox17;
+        private PictureBox pictureBox18;
+        private PictureBox pictureBox19;
+        private PictureBox pictureBox20;
+        private PictureBox pictureBox22;
+        private PictureBox pictureBox23;
+        private PictureBox pictureBox24;
+        private PictureBox pictureBox25;
+        private PictureBox pictureBox26;
+        private PictureBox pictureBox27;
+        private PictureBox pictureBox28;
+        private PictureBox pictureBox50;
+        private PictureBox pictureBox51;
+        private PictureBox pictureBox54;
+        private PictureBox pictureBox55;
+        private PictureBox pictureBox56;
+        private PictureBox pictureBox57;
+        private PictureBox pictureBox60;
+        private PictureBox pictureBox61;
+        private PictureBox pictureBox62;
+        private PictureBox pictureBox63;
+        private PictureBox pictureBox65;
+        private PictureBox pictureBox66;
+        private PictureBox pictureBox68;
+        private PictureBox pictureBox69;
+        private PictureBox pictureBox70;
+        private PictureBox pictureBox71;
+        private PictureBox pictureBox74;
+        private PictureBox pictureBox75;
+        private Label LblCompLo;
+        private ComboBox CmbBoxUnitStandard;
+        private RadioButton RdoBtnCompHystHi_On;
 
         private Color RDOBTN_ON_COLOR = Color.LightCoral;
         private Color RDOBTN_OFF_COLOR = Color.SkyBlue;
@@ -844,27 +886,6 @@ namespace CyroNix
                 this.RdoBtnCompDirHi_On.BackColor = SystemColors.Control;
             }
         }
-        private void RdoBtnCompDirHi_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        private void RdoBtnCompDirLo_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnCompDirLo_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.CompDirLo = 1;
-                this.RdoBtnCompDirLo_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                this.RdoBtnCompDirLo_On.BackColor = SystemColors.Control;
-            }
-        }
-        private void RdoBtnCompDirLo_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
         private void CmbBoxCompOutHi_CheckedChanged(object sender, EventArgs e)
         {
             ChangeMode1(true);
@@ -891,239 +912,6 @@ namespace CyroNix
             {
                 RdoBtnCompOutLo_On.BackColor = SystemColors.Control;
             }
-        }
-        ///<summary>
-        /// TxtCompDelayTime_Leaveインベントデリゲート
-        ///</summary>
-        private void TxtCompDelayTime_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                if (Double.Parse(this.TxtCompDelayTime.Text) <= 9.9)
-                {
-                    this.TxtCompDelayTime.ForeColor = Color.DarkCyan;
-                    Common.Mode.Mode1WriteData.CompDelayTime = (int)(Double.Parse(this.TxtCompDelayTime.Text) * 10);
-                }
-                else
-                {
-                    MessageBox.Show("遅延時間は0～9.9の間で設定してください");
-                    this.TxtCompDelayTime.Text = "0.0";
-                    this.TxtCompDelayTime.ForeColor = Color.Red;
-                    this.TxtCompDelayTime.Focus();
-                    this.TxtCompDelayTime.SelectAll();
-                }
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        private void RdoBtnCompOut_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnCompOut_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.CompOut = 1;
-                RdoBtnCompOut_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnCompOut_On.BackColor = SystemColors.Control;
-            }
-        }
-        private void RdoBtnBlink_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnBlink_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.BlinkFlg = 1;
-                RdoBtnBlink_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnBlink_On.BackColor = SystemColors.Control;
-            }
-        }
-        ///<summary>
-        /// CmbBoxUnit_SelectedIndexChangedインベントデリゲート
-        ///</summary>
-        private void CmbBoxUnit_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            int tempUnitNo = 0;
-            ChangeMode1(true);
-            switch (this.CmbBoxUnit.SelectedIndex)
-            {
-                case 0:     //Pa
-                    tempUnitNo = 0;
-                    this.LblCompHystHi.Text= "Pa";
-                    this.LblCompHystLo.Text = "Pa";
-                    this.LblCompHi.Text = "Pa";
-                    this.LblCompLo.Text = "Pa";
-                    break;
-                case 1:     //KPa
-                    tempUnitNo = 1;
-                    this.LblCompHystHi.Text = "KPa";
-                    this.LblCompHystLo.Text = "KPa";
-                    this.LblCompHi.Text = "KPa";
-                    this.LblCompLo.Text = "KPa"; 
-                    break;
-                case 2:     //MPa
-                    tempUnitNo = 2;
-                    this.LblCompHystHi.Text = "MPa";
-                    this.LblCompHystLo.Text = "MPa";
-                    this.LblCompHi.Text = "MPa";
-                    this.LblCompLo.Text = "MPa"; 
-                    break;
-                case 3:     //GPa
-                    tempUnitNo = 3;
-                    this.LblCompHystHi.Text = "GPa";
-                    this.LblCompHystLo.Text = "GPa";
-                    this.LblCompHi.Text = "GPa";
-                    this.LblCompLo.Text = "GPa"; 
-                    break;
-                case 4:     //mmHg
-                    tempUnitNo = 4;
-                    this.LblCompHystHi.Text = "mmHg";
-                    this.LblCompHystLo.Text = "mmHg";
-                    this.LblCompHi.Text = "mmHg";
-                    this.LblCompLo.Text = "mmHg"; 
-                    break;
-                case 5:     //kgf/cm2
-                    tempUnitNo = 5;
-                    this.LblCompHystHi.Text = "kgf/cm2";
-                    this.LblCompHystLo.Text = "kgf/cm2";
-                    this.LblCompHi.Text = "kgf/cm2";
-                    this.LblCompLo.Text = "kgf/cm2"; 
-                    break;
-                case 6:     //bar
-                    tempUnitNo = 6;
-                    this.LblCompHystHi.Text = "bar";
-                    this.LblCompHystLo.Text = "bar";
-                    this.LblCompHi.Text = "bar";
-                    this.LblCompLo.Text = "bar"; 
-                    break;
-                case 7:     //mbar
-                    tempUnitNo = 7;
-                    this.LblCompHystHi.Text = "mbar";
-                    this.LblCompHystLo.Text = "mbar";
-                    this.LblCompHi.Text = "mbar";
-                    this.LblCompLo.Text = "mbar"; 
-                    break;
-                case 8:     //ubar
-                    tempUnitNo = 8;
-                    this.LblCompHystHi.Text = "ubar";
-                    this.LblCompHystLo.Text = "ubar";
-                    this.LblCompHi.Text = "ubar";
-                    this.LblCompLo.Text = "ubar"; 
-                    break;
-                case 9:     //psi
-                    tempUnitNo = 9;
-                    this.LblCompHystHi.Text = "psi";
-                    this.LblCompHystLo.Text = "psi";
-                    this.LblCompHi.Text = "psi";
-                    this.LblCompLo.Text = "psi"; 
-                    break;
-                case 10:    //Torr
-                    tempUnitNo = 10;
-                    this.LblCompHystHi.Text = "Torr";
-                    this.LblCompHystLo.Text = "Torr";
-                    this.LblCompHi.Text = "Torr";
-                    this.LblCompLo.Text = "Torr"; 
-                    break;
-                case 11:    //inHg
-                    tempUnitNo = 11;
-                    this.LblCompHystHi.Text = "inHg";
-                    this.LblCompHystLo.Text = "inHg";
-                    this.LblCompHi.Text = "inHg";
-                    this.LblCompLo.Text = "inHg"; 
-                    break;
-                case 12:    //inH2O
-                    tempUnitNo = 12;
-                    this.LblCompHystHi.Text = "inH2O";
-                    this.LblCompHystLo.Text = "inH2O";
-                    this.LblCompHi.Text = "inH2O";
-                    this.LblCompLo.Text = "inH2O"; 
-                    break;
-                case 13:    //mH2O
-                    tempUnitNo = 13;
-                    this.LblCompHystHi.Text = "mH2O";
-                    this.LblCompHystLo.Text = "mH2O";
-                    this.LblCompHi.Text = "mH2O";
-                    this.LblCompLo.Text = "mH2O"; 
-                    break;
-                case 14:    //V
-                    tempUnitNo = 14;
-                    this.LblCompHystHi.Text = "V";
-                    this.LblCompHystLo.Text = "V";
-                    this.LblCompHi.Text = "V";
-                    this.LblCompLo.Text = "V"; 
-                    break;
-                default:
-                    break;
-            }
-
-            Common.Mode.Mode1WriteData.Unit = (byte)CmbBoxUnit.SelectedIndex;
-            Common.Mode.Mode1WriteData.StdUnit = (byte)tempUnitNo;
-            //テキスト非表示
-            LblKnPipingRadius_Disp();
-        }
-        private void LblKnPipingRadius_Disp()
-        {
-            int tempUnitNo = 0;
-            switch (this.CmbBoxUnit.SelectedIndex)
-            {
-                case 14:    //V
-                case 0:     //Pa
-                    tempUnitNo = 0;
-                    break;
-                case 1:     //KPa
-                    tempUnitNo = 1;
-                    break;
-                case 2:     //MPa
-                    tempUnitNo = 2;
-                    break;
-                case 3:     //GPa
-                    tempUnitNo = 3;
-                    break;
-                case 4:     //mmHg
-                    tempUnitNo = 4;
-                    break;
-                case 5:     //kgf/cm2
-                    tempUnitNo = 5;
-                    break;
-                case 6:     //bar
-                    tempUnitNo = 6;
-                    break;
-                case 7:     //mbar
-                    tempUnitNo = 7;
-                    break;
-                case 8:     //ubar
-                    tempUnitNo = 8;
-                    break;
-                case 9:     //psi
-                    tempUnitNo = 9;
-                    break;
-                case 10:    //Torr
-                    tempUnitNo = 10;
-                    break;
-                case 11:    //inHg
-                    tempUnitNo = 11;
-                    break;
-                case 12:    //inH2O
-                    tempUnitNo = 12;
-                    break;
-                case 13:    //mH2O
-                    tempUnitNo = 13;
-                    break;
-                default:
-                    break;
-            }
-            Common.Mode.Mode1WriteData.StdUnit = (byte)tempUnitNo;
-            LblKnPipingRadius.Visible = false;
-            TxtKnPipingRadius.Visible = false;
-            Common.Mode.Mode1WriteData.KnPipingRadius = (ushort)(Double.Parse(TxtKnPipingRadius.Text) * 10);
         }
         /// <summary>
         /// CmbBoxUnitStandardインベントデリゲート
@@ -1181,410 +969,7 @@ namespace CyroNix
             }
             Common.Mode.Mode1WriteData.StdUnit = (byte)tempUnitNo;
         }
-        /// <summary>
-        /// TxtKnPipingRadius_TextChangedインベントデリゲート
-        /// </summary>
-        private void TxtKnPipingRadius_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        private void TxtKnPipingRadius_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                int  temp;
-                if (Double.Parse(this.TxtKnPipingRadius.Text) >= -8388.6 && Double.Parse(this.TxtKnPipingRadius.Text) <= 8388.5)
-                {
-                    this.TxtKnPipingRadius.ForeColor = Color.DarkCyan;
-                    temp = (int)(Double.Parse(this.TxtKnPipingRadius.Text) * 10.0 + 0.5);
-                    Common.Mode.Mode1WriteData.KnPipingRadius = (ushort)temp;
-                }
-                else
-                {
-                    MessageBox.Show("半径寸法補正値は-8388.6から8388.5までの間で設定してください");
-                    this.TxtKnPipingRadius.Text = "0.0";
-                    this.TxtKnPipingRadius.ForeColor = Color.Red;
-                    this.TxtKnPipingRadius.Focus();
-                    this.TxtKnPipingRadius.SelectAll();
-                }
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        /// <summary>
-        /// CmbBoxDisplayRateインベントデリゲート
-        /// CmbBoxDisplayRate_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxDisplayRate_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// CmbBoxSamplingRateインベントデリゲート
-        /// CmbBoxSamplingRate_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxSamplingRate_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        private void RdoBtnFixNumberDigits_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnFixNumberDigits_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.FixNumberDigits = 1;
-                RdoBtnFixNumberDigits_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnFixNumberDigits_On.BackColor = SystemColors.Control;
-            }
-        }
-        private void RdoBtnFixNumberDigits_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// CmbBoxDecimalpointインベントデリゲート
-        /// CmbBoxDecimalpoint_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxDecimalpoint_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// RdoBtnZeroSuppression_On_CheckedChangedインベントデリゲート
-        /// </summary>
-        private void RdoBtnZeroSuppression_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnZeroSuppression_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.ZeroSuppression = 1;
-                RdoBtnZeroSuppression_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnZeroSuppression_On.BackColor = SystemColors.Control;
-            }
 
-        }
-        private void RdoBtnZeroSuppression_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        ///<summary>
-        /// TxtCompHystHi_TextChangedインベントデリゲート
-        ///</summary>
-        private void TxtCompHystHi_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        ///<summary>
-        /// TxtCompHystHi_Leaveインベントデリゲート
-        ///</summary>
-        private void TxtCompHystHi_Leave(object sender, EventArgs e)
-        {
-            this.TxtCompHystHi.DecimalPlace = this.ScaleDecimalpoint(Common.Mode.GetDecimalpoint());
-            this.TxtCompHystHi.MaxValue = (decimal)this.ScaleMaxValue(Common.Mode.GetDecimalpoint());
-            this.TxtCompHystHi.MinValue = -(decimal)this.ScaleMaxValue(Common.Mode.GetDecimalpoint());
-            try
-            {
-                int  temp;
-                if (Double.Parse(this.TxtCompHystHi.Text) > 0)
-                {
-                    temp = (int)((Double.Parse(this.TxtCompHystHi.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
-                }
-                else if (Double.Parse(this.TxtCompHystHi.Text) < 0)
-                {
-                    temp = (int)((Double.Parse(this.TxtCompHystHi.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
-                }
-                else
-                {
-                    temp = 0;
-                }
-                Common.Mode.Mode1WriteData.CompHystHi = temp;
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        ///<summary>
-        /// TxtCompHystLo_TextChangedインベントデリゲート
-        ///</summary>
-        private void TxtCompHystLo_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        ///<summary>
-        /// TxtCompHystLo_Leaveインベントデリゲート
-        ///</summary>
-        private void TxtCompHystLo_Leave(object sender, EventArgs e)
-        {
-            this.TxtCompHystLo.DecimalPlace = this.ScaleDecimalpoint(Common.Mode.GetDecimalpoint());
-            this.TxtCompHystLo.MaxValue = (decimal)this.ScaleMaxValue(Common.Mode.GetDecimalpoint());
-            this.TxtCompHystLo.MinValue = -(decimal)this.ScaleMaxValue(Common.Mode.GetDecimalpoint());
-
-            try
-            {
-                int  temp;
-                if (Double.Parse(this.TxtCompHystLo.Text) > 0)
-                {
-                    temp = (int)((Double.Parse(this.TxtCompHystLo.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
-                }
-                else if (Double.Parse(this.TxtCompHystLo.Text) < 0)
-                {
-                    temp = (int)((Double.Parse(this.TxtCompHystLo.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
-                }
-                else
-                {
-                    temp = 0;
-                }
-                Common.Mode.Mode1WriteData.CompHystLo = temp;
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-
-        /// <summary>
-        /// BtnReadCarbZeroインベントデリゲート
-        /// </summary>
-        private void BtnReadCarbZero_Click(object sender, EventArgs e)
-        {
-            UInt32 tempValue;
-
-            tempValue = (UInt32)Common.Mode.sampleValueInfo.floatSensorVoltage;
-            this.LblCarbZero.Text = "0x" + tempValue.ToString("X8");
-            this.LblNewCarbZero.Text = "0x" + tempValue.ToString("X8");
-        }
-        /// <summary>
-        /// BtnReadCarbFullインベントデリゲート
-        /// </summary>
-        private void BtnReadCarbFull_Click(object sender, EventArgs e)
-        {
-            UInt32 tempValue;
-
-            tempValue = (UInt32)Common.Mode.sampleValueInfo.floatSensorVoltage;
-            this.LblCarbFull.Text = "0x" + tempValue.ToString("X8");
-            this.LblNewCarbFull.Text = "0x" + tempValue.ToString("X8");
-        }
-        /// <summary>
-        /// BtnReadCarbMinusインベントデリゲート
-        /// </summary>
-        private void BtnReadCarbMinus_Click(object sender, EventArgs e)
-        {
-            UInt32 tempValue;
-
-            tempValue = (UInt32)Common.Mode.sampleValueInfo.floatSensorVoltage;
-            this.LblCarbMinus.Text = "0x" + tempValue.ToString("X8");
-            this.LblNewCarbMinus.Text = "0x" + tempValue.ToString("X8");
-        }
-        /// <summary>
-        /// TxtScaleZeroインベントデリゲート
-        /// TxtScaleZero_TextChanged
-        /// </summary>
-        private void TxtScaleZero_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// TxtScaleZeroインベントデリゲート
-        /// TxtScaleZero_Leave
-        /// </summary>
-        private void TxtScaleZero_Leave(object sender, EventArgs e)
-        {
-            int decimalNo;
-            int temp;
-
-            // 小数点の位置を4までに修正
-            decimalNo = Common.Mode.GetDecimalpoint();
-            if (decimalNo > 4)
-            {
-                decimalNo = 4;
-            }
-
-            this.TxtScaleZero.DecimalPlace = this.ScaleDecimalpoint(decimalNo);
-            this.TxtScaleZero.MaxValue = (decimal)this.ScaleMaxValue(decimalNo);
-            this.TxtScaleZero.MinValue = -(decimal)this.ScaleMaxValue(decimalNo);
-            try
-            {
-                string wTxtScaleZero = TxtScaleZero.Text.ToString().Replace(".", "");
-                temp = Convert.ToInt32(wTxtScaleZero);
-                if (CmbBoxDecimalpoint2.Text == "01")
-                {
-                    temp *= 10;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "001")
-                {
-                    temp *= 100;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "0001")
-                {
-                    temp *= 1000;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "00001")
-                {
-                    temp *= 10000;
-                }
-                Common.Mode.Mode1WriteData.ScaleZero = temp;
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        /// <summary>
-        /// TxtScaleFullインベントデリゲート
-        /// TxtScaleFull_TextChanged
-        /// </summary>
-        private void TxtScaleFull_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// TxtScaleFullインベントデリゲート
-        /// TxtScaleFull_Leave
-        /// </summary>
-        private void TxtScaleFull_Leave(object sender, EventArgs e)
-        {
-            int decimalNo;
-            int temp;
-
-            // 小数点の位置を4までに修正
-            decimalNo = Common.Mode.GetDecimalpoint();
-            if (decimalNo > 4)
-            {
-                decimalNo = 4;
-            }
-
-            this.TxtScaleFull.DecimalPlace = this.ScaleDecimalpoint(decimalNo);
-            this.TxtScaleFull.MaxValue = (decimal)this.ScaleMaxValue(decimalNo);
-            this.TxtScaleFull.MinValue = -(decimal)this.ScaleMaxValue(decimalNo);
-            try
-            {
-                string wTxtScaleFull = TxtScaleFull.Text.ToString().Replace(".", "");
-                
-                temp = Convert.ToInt32(wTxtScaleFull);
-                if (CmbBoxDecimalpoint2.Text == "01")
-                {
-                    temp *= 10;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "001")
-                {
-                    temp *= 100;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "0001")
-                {
-                    temp *= 1000;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "00001")
-                {
-                    temp *= 10000;
-                }
-                Common.Mode.Mode1WriteData.ScaleFull = temp;
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        /// <summary>
-        /// TxtScaleMainusインベントデリゲート
-        /// TxtScaleMainus_TextChanged
-        /// </summary>
-        private void TxtScaleMainus_TextChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// TxtScaleMainusインベントデリゲート
-        /// TxtScaleMainus_Leave
-        /// </summary>
-        private void TxtScaleMainus_Leave(object sender, EventArgs e)
-        {
-            int decimalNo;
-            int temp;
-
-            // 小数点の位置を4までに修正
-            decimalNo = Common.Mode.GetDecimalpoint();
-            if (decimalNo > 4)
-            {
-                decimalNo = 4;
-            }
-
-            this.TxtScaleMainus.DecimalPlace = this.ScaleDecimalpoint(decimalNo);
-            this.TxtScaleMainus.MaxValue = (decimal)this.ScaleMaxValue(decimalNo);
-            this.TxtScaleMainus.MinValue = -(decimal)this.ScaleMaxValue(decimalNo);
-            try
-            {
-                string wTxtScaleMainus = TxtScaleMainus.Text.ToString().Replace(".", "");
-
-                temp = Convert.ToInt32(wTxtScaleMainus);
-                if (CmbBoxDecimalpoint2.Text == "01")
-                {
-                    temp *= 10;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "001")
-                {
-                    temp *= 100;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "0001")
-                {
-                    temp *= 1000;
-                }
-                else if (CmbBoxDecimalpoint2.Text == "00001")
-                {
-                    temp *= 10000;
-                }
-                Common.Mode.Mode1WriteData.ScaleMainus = temp;
-            }
-            catch (System.Exception ex)
-            {
-                String str = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(str);
-                Log.Write(str);
-            }
-        }
-        /// <summary>
-        /// CmbBoxUDecimalpointインベントデリゲート
-        /// CmbBoxUDecimalpoint_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxUDecimalpoint_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// CmbBoxUUnitインベントデリゲート
-        /// CmbBoxUUnit_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxUUnit_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            Common.Mode.Mode1WriteData.UserScaleUnit = (byte)this.CmbBoxUUnit.SelectedIndex;
-        }
-        /// <summary>
-        /// CmbBoxOutputTimingインベントデリゲート
-        /// CmbBoxOutputTiming_SelectedIndexChanged
-        /// </summary>
-        private void CmbBoxOutputTiming_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
         private void TxtYear_TextChanged(object sender, EventArgs e)
         {
         }
@@ -1605,14 +990,6 @@ namespace CyroNix
 
         }
         private void TxtSecond_TextChanged(object sender, EventArgs e)
-        {
-
-        }
-        private void TxtLowCutRate_TextChanged(object sender, EventArgs e)
-        {
-
-        }
-        private void TxtLogName_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -1890,20 +1267,6 @@ namespace CyroNix
         {
             ChangeMode1(true);
         }
-        private void RdoBtnProtect_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnProtect_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.ProtectFlg = 1;
-                RdoBtnProtect_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnProtect_On.BackColor = SystemColors.Control;
-            }
-
-        }
         /// <summary>
         /// PnlProtect_MouseClickイベントデリゲート
         /// </summary>
@@ -1920,60 +1283,6 @@ namespace CyroNix
                 this.RdoBtnProtect_On.Checked = true;
             }
 
-        }
-        private void RdoBtnProtect_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-        }
-        /// <summary>
-        /// RdoBtnAnalogOut_On_CheckedChanged
-        /// </summary>
-        private void RdoBtnAnalogOut_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnAnalogOut_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.AnalogOut = 1;
-                RdoBtnAnalogOut_On.BackColor = RDOBTN_ON_COLOR;
-                AnalogOutEnable();
-                this.AnalogOutEnable();
-            }
-            else
-            {
-                RdoBtnAnalogOut_On.BackColor = SystemColors.Control;
-                AnalogOutEnable();
-            }
-        }
-        /// <summary>
-        /// RdoBtnAnalogOut_Off_CheckedChanged
-        /// </summary>
-        private void RdoBtnAnalogOut_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            AnalogOutEnable();
-        }
-        /// <summary>
-        /// RdoBtnAnalogCA_On_CheckedChanged
-        /// </summary>
-        private void RdoBtnAnalogCA_On_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
-            if (RdoBtnAnalogCA_On.Checked == true)
-            {
-                Common.Mode.Mode1WriteData.AnalogCA = 1;
-                RdoBtnAnalogCA_On.BackColor = RDOBTN_ON_COLOR;
-            }
-            else
-            {
-                RdoBtnAnalogCA_On.BackColor = SystemColors.Control;
-            }
-        }
-        /// <summary>
-        /// RdoBtnAnalogCA_Off_CheckedChanged
-        /// </summary>
-        private void RdoBtnAnalogCA_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            ChangeMode1(true);
         }
         /// <summary>
         /// PnlAnalogOut_MouseClickイベントデリゲート
