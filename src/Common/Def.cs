@@ -57,6 +57,10 @@ namespace CyroNix.Common
 
         // BLE用設定
         // BLE利用の有無
+        public enum BLE_SELECT
+        {
+            BLE_USED = 1
+        }
         public static int BleSelect { get; set; }
         // BLEデバイス名
         public static string BleDeviceName { get; set; }

@@ -31,7 +31,7 @@ namespace CyroNix
         /// </summary>
         public void ConnectJob()
         {
-            if (m_BLE.BleStat.ConnectEnable <= (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
+            if (m_BLE.BleStat.ConnectEnable <= (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
             {
                 LblStatus.Text = "接続開始";
                 DispControl(BLE_STAT.CONNECT);
@@ -77,7 +77,7 @@ namespace CyroNix
         private void FormBLE_FormClosed(object sender, FormClosedEventArgs e)
         {
             Log.Write("FormBLE:End");
-            if (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_CONNECT_REQUEST)
+            if (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_CONNECT_REQUEST)
             {
                 m_BLE.ConnectJob();
             }
@@ -121,14 +121,14 @@ namespace CyroNix
             {
                 if (m_BLE.BleStat.PairEnable == (int)Bluetooth_LE.BLE_PAIR_STAT.BLE_PAIR_END)
                 {
-                    if ((m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_START)
-                     || (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
-                     || (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_CONNECT_NONE)
-                     || (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_CONNECT_END))
+                    if ((m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_START)
+                     || (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
+                     || (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_CONNECT_NONE)
+                     || (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_CONNECT_END))
                     {
                         ans = 2;
                     }
-                    else if (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_CONNECT_REQUEST)
+                    else if (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_CONNECT_REQUEST)
                     {
                         ans = -1;
                     }
@@ -174,8 +174,8 @@ namespace CyroNix
                 if (m_BLE.BleStat.PairEnable == (int)Bluetooth_LE.BLE_PAIR_STAT.BLE_PAIR_END)
                 {
                     // ペアリングは完了している
-                    if ((m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_START)
-                     || (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_DISCONNECT_END))
+                    if ((m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_START)
+                     || (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_DISCONNECT_END))
                     {
                         // 接続開始待ち → 接続開始
                         ConnectJob();               // BLE接続開始
@@ -201,7 +201,7 @@ namespace CyroNix
                 if (m_BLE.BleStat.PairEnable == (int)Bluetooth_LE.BLE_PAIR_STAT.BLE_PAIR_END)
                 {
                     // ペアリングは完了している
-                    if (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_CONNECT_END)
+                    if (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_CONNECT_END)
                     {
                         // 接続中 → 切断
                         ConnectJob();               // BLE切断開始
@@ -343,7 +343,7 @@ namespace CyroNix
         private void TimerDisconnect_Tick(object sender, EventArgs e)
         {
             TimerDisconnect.Enabled = false;
-            if (m_BLE.BleStat.ConnectEnable == (int)BluetoothLE_Device.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
+            if (m_BLE.BleStat.ConnectEnable == (int)Bluetooth_LE.BLE_CONNECT_STAT.BLE_DISCONNECT_END)
             {
                 DispControl(BLE_STAT.DISCONNECT);
             }

@@ -20,6 +20,11 @@ namespace CyroNix.Tests
             Environment.CurrentDirectory = Dir;
         }
 
+        // 静的コンストラクタ(機器の測定値ファイル)を先に済ませる
+        public static void Prepare()
+        {
+        }
+
         public static void OpenCom()
         {
             Def.Initialize();
