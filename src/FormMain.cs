@@ -1,6 +1,7 @@
 using CyroNix.Common;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using ScottPlot;
@@ -223,7 +224,7 @@ namespace CyroNix
         {
             int number = 0;
             int DefSampling = 2;
-            foreach (ToolStripMenuItem item in MenuSampling.DropDownItems)
+            foreach (ToolStripMenuItem item in MenuSampling.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
             {
                 if(number >= DefSampling || number == 0)
                 {
@@ -308,7 +309,7 @@ namespace CyroNix
             int DispUnitMax = MenuUnit.DropDownItems.Count - 2;
             int BelowDispuUnit = 0;
             int DispUnit = MenuUnit.DropDownItems.Count - 1;
-            foreach (ToolStripMenuItem item in MenuUnit.DropDownItems)
+            foreach (ToolStripMenuItem item in MenuUnit.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
             {
                 if((number >= DefDispUnit && number < DispUnitMax) || number == BelowDispuUnit || number == DispUnit)
                 {
@@ -379,7 +380,7 @@ namespace CyroNix
             
             
             //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems)
+            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
             {
                 if (number != DefDispUnit && number != DispUnit && number != BelowDispUnit)
                 {
@@ -406,7 +407,7 @@ namespace CyroNix
 
 
             //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems)
+            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
             {
                 if (number != DefDispUnit && number != DispUnit && number != BelowDispUnit && number <= MinusDispUnit)
                 {
@@ -429,7 +430,7 @@ namespace CyroNix
             int def = 18;
 
             //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems)
+            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
             {
                 if (number >= def)
                 {

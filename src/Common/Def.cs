@@ -410,6 +410,25 @@ namespace CyroNix.Common
 
         private static List<string> m_TremList;
 
+        // 機種番号(機種メニューの位置)
+        public const int TERM_TYPE_0 = 0;
+        public const int TERM_TYPE_1 = 1;
+        public const int TERM_TYPE_2 = 2;
+        public const int TERM_TYPE_3 = 3;
+        public const int TERM_TYPE_4 = 4;
+        public const int TERM_TYPE_5 = 5;
+        public const int TERM_TYPE_6 = 6;
+
+        // 装置状態
+        public const int DEVICE_STATUS_NORMAL = 0;      // 正常
+        public const int DEVICE_STATUS_LOGFUL = 1;      // ログフル
+        public const int DEVICE_STATUS_I = 11;          // i.Err
+        public const int DEVICE_STATUS_TP = 12;         // tP.Er
+        public const int DEVICE_STATUS_L = 13;          // L.Err
+        public const int DEVICE_STATUS_SM = 14;         // Sm.Er
+        public const int DEVICE_STATUS_C = 15;          // C.Err
+        public const int DEVICE_STATUS_RM = 16;         // rM.Er
+
         // 機種名を初期化
         private static void InitTermName()
         {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using CyroNix.Properties;
+using CyroNix.Common;
 using ScottPlot;
 using ScottPlot.Plottable;
 

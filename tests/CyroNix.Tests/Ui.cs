@@ -19,7 +19,23 @@ namespace CyroNix.Tests
             Get<Button>(form, button).PerformClick();
         }
 
-        // 表示された MessageBox の文言("見出し:本文")を返す
+        // ファイルを開くダイアログで選ぶファイル
+        public static string FileToOpen;
+
+        private static int s_Depth;
+
+        // CYRONIX_UI_LOG にファイル名があれば、画面操作の経過を書く
+        private static readonly string s_LogPath = Environment.GetEnvironmentVariable("CYRONIX_UI_LOG");
+
+        private static void Trace(string text)
+        {
+            if (!string.IsNullOrEmpty(s_LogPath))
+            {
+                System.IO.File.AppendAllText(s_LogPath, DateTime.Now.ToString("HH:mm:ss.fff ") + text + Environment.NewLine);
+            }
+        }
+
+        // 表示された MessageBox の文言("見出し:本文")を返す。入れ子の Run では内側だけが答える
         public static List<string> Run(Action show, DialogResult[] answers, params Func<bool>[] steps)
         {
             var messages = new List<string>();
@@ -30,8 +46,24 @@ namespace CyroNix.Tests
             var timer = new Timer { Interval = 50 };
             var invoker = new Control();
             invoker.CreateControl();
+            int depth = ++s_Depth;
             timer.Tick += (s, e) =>
             {
+                if (depth != s_Depth)
+                {
+                    return;
+                }
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dialog != null)
+                {
+                    // ファイルを開く: ファイル名を入れて開く、印刷: OK
+                    if (dialog.Controls.OfType<Button>().Any(b => b.Text == "Open"))
+                    {
+                        dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileToOpen;
+                    }
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "OK").PerformClick();
+                    return;
+                }
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box != null && !box.Visible)
                 {
@@ -39,6 +71,7 @@ namespace CyroNix.Tests
                 }
                 if (box != null)
                 {
+                    Trace("box " + box.Text + " " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                     messages.Add(box.Text + ":" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                     // 次の答えのボタンが無い MessageBox には最初のボタンで答える
                     Button button = box.Controls.OfType<Button>().FirstOrDefault(b => answerQueue.Count > 0 && b.DialogResult == answerQueue.Peek());
@@ -56,9 +89,11 @@ namespace CyroNix.Tests
                 }
                 if (next >= steps.Length)
                 {
-                    if (++idle > 200)
+                    if (++idle == 200)
                     {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                        // 閉じない画面を閉じる(閉じる時の MessageBox に答えられるようタイマーの外で)
+                        invoker.BeginInvoke((Action)(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); }));
+                        idle = 0;
                     }
                     return;
                 }
@@ -67,6 +102,7 @@ namespace CyroNix.Tests
                 {
                     try
                     {
+                        Trace(depth + " step " + next + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
                         if (steps[next]())
                         {
                             next++;
@@ -79,6 +115,7 @@ namespace CyroNix.Tests
                     }
                     catch (Exception ex)
                     {
+                        Trace("failed " + ex);
                         failure = failure ?? ex;
                         next = steps.Length;
                         idle = 200;
@@ -96,6 +133,7 @@ namespace CyroNix.Tests
             }
             finally
             {
+                s_Depth--;
                 timer.Dispose();
                 invoker.Dispose();
             }
@@ -108,6 +146,13 @@ namespace CyroNix.Tests
                 throw new Exception("steps not done: " + next + "/" + steps.Length);
             }
             return messages;
+        }
+
+        // 最初に呼ばれてから ms 待つ
+        public static Func<bool> Pause(int ms)
+        {
+            DateTime? start = null;
+            return () => (DateTime.Now - (start = start ?? DateTime.Now)).Value.TotalMilliseconds >= ms;
         }
 
         public static Func<bool> Do(Action action)

@@ -9,8 +9,6 @@ namespace CyroNix
 {
     public partial class FormMain : Form
     {
-        private FormBLE m_formBle;
-        private SamplingRateInfo SamplingRate;
 
         ///計測データ保存先変更ボタンクリックイベント
         private void TxtWriteFileName_DoubleClick(object sender, EventArgs e)
@@ -170,6 +168,7 @@ namespace CyroNix
             try
             {
                 m_formBle.ShowDialog();
+                this.Enabled = true;    // Mono: Hide()で閉じたモーダルの後、親が無効のまま残るため
 
                 if (m_formBle.BleStartCheck() == 2)
                 {

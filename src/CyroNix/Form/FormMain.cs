@@ -1,8 +1,5 @@
 using CyroNix.Common;
-using CyroNix.MyXml;
-using PacketAnalyze;
 using ScottPlot;
-using SharedDll;
 using System.IO.Ports;
 using System.Management;
 using System.Windows.Forms;
@@ -27,6 +24,12 @@ namespace CyroNix
         private static string CsvDecimalPointFormat = "F0";
 
         private static string CsvUnitName = "";
+
+        // 単位の選択 (指数: ユーザー入力の単位)
+        private enum DispUnit
+        {
+            指数 = Const.SELECT_INPUT
+        }
 
         private struct SamplingRateInfo
         {

@@ -288,11 +288,11 @@ namespace CyroNix
             avePlot.IsVisible = checkBoxAverage.Checked;
             if (checkBoxAverage.Checked)
             {
-                Def.EtcConf |= Def.CFG_DISP_AVERAGE;
+                Def.EtcConf |= Const.SELECT_AVERAGE;
             }
             else
             {
-                Def.EtcConf &= ~Def.CFG_DISP_AVERAGE;
+                Def.EtcConf &= ~Const.SELECT_AVERAGE;
             }
         }
 
@@ -301,11 +301,11 @@ namespace CyroNix
             hMaxLine.IsVisible = checkBoxLmtUpper.Checked;
             if (checkBoxLmtUpper.Checked)
             {
-                Def.EtcConf |= Def.CFG_DISP_UPPER;
+                Def.EtcConf |= Const.SELECT_HI_LIMIT;
             }
             else
             {
-                Def.EtcConf &= ~Def.CFG_DISP_UPPER;
+                Def.EtcConf &= ~Const.SELECT_HI_LIMIT;
             }
         }
 
@@ -314,11 +314,11 @@ namespace CyroNix
             hMinLine.IsVisible = checkBoxLmtLower.Checked;
             if (checkBoxLmtLower.Checked)
             {
-                Def.EtcConf |= Def.CFG_DISP_LOWER;
+                Def.EtcConf |= Const.SELECT_LO_LIMIT;
             }
             else
             {
-                Def.EtcConf &= ~Def.CFG_DISP_LOWER;
+                Def.EtcConf &= ~Const.SELECT_LO_LIMIT;
             }
         }
 
@@ -529,15 +529,17 @@ namespace CyroNix
                 float scaleW = 1.0F;
                 //余白設定
                 float yoHaku = 20;
+                //印刷範囲(Monoでは VisibleClipBounds が空のため用紙の範囲)
+                RectangleF bounds = (e.Graphics.VisibleClipBounds.Width > 0) ? e.Graphics.VisibleClipBounds : (RectangleF)e.PageBounds;
                 //元画像サイズを超える場合、全部表示されるように拡大率変更
-                if (screenBmp.Width > e.Graphics.VisibleClipBounds.Width)
+                if (screenBmp.Width > bounds.Width)
                 {
-                    scaleW = e.Graphics.VisibleClipBounds.Width / screenBmp.Width;
+                    scaleW = bounds.Width / screenBmp.Width;
                 }
                 //元画像＋余白がプリント設定画像サイズを超える場合、全部表示されるように拡大率変更
-                if ((screenBmp.Height + yoHaku) * scaleW > e.Graphics.VisibleClipBounds.Height)
+                if ((screenBmp.Height + yoHaku) * scaleW > bounds.Height)
                 {
-                    scaleW = e.Graphics.VisibleClipBounds.Height / (screenBmp.Height + yoHaku);
+                    scaleW = bounds.Height / (screenBmp.Height + yoHaku);
                 }
 
                 //イメージ印刷
@@ -911,11 +913,11 @@ namespace CyroNix
             RangeMenuCheckAllReset();
             MenuSensorRange_DeviceSet.Text = "自動（機器設定）";
 
-            if (Def.RangeSelect == Def.RANGE_DEVICE)
+            if (Def.RangeSelect == Const.SELECT_RANGE_DEVICE)
             {
                 MenuSensorRange_DeviceSet.Checked = true;
             }
-            else if (Def.RangeSelect == Def.RANGE_AUTO)
+            else if (Def.RangeSelect == Const.SELECT_RANGE_AUTORANGE)
             {
                 MenuSensorRange_Auto.Checked = true;
             }
@@ -1071,20 +1073,20 @@ namespace CyroNix
         {
             if (checkBoxChartAutoShrink.Checked)
             {
-                Def.EtcConf |= Def.CFG_AUTO_CHART_SHRINK;
+                Def.EtcConf |= Const.SELECT_AUTO_SHRINK;
             }
             else
             {
-                Def.EtcConf &= ~Def.CFG_AUTO_CHART_SHRINK;
+                Def.EtcConf &= ~Const.SELECT_AUTO_SHRINK;
             }
         }
 
         private void CheckBoxLmtUpperEnabel()
         {
-            if ((Def.EtcConf & Def.CFG_DISP_AVERAGE) != 0) { checkBoxAverage.Checked = true; }
-            if ((Def.EtcConf & Def.CFG_DISP_UPPER) != 0) { checkBoxLmtUpper.Checked = true; }
-            if ((Def.EtcConf & Def.CFG_DISP_LOWER) != 0) { checkBoxLmtLower.Checked = true; }
-            if ((Def.EtcConf & Def.CFG_AUTO_CHART_SHRINK) != 0) { checkBoxChartAutoShrink.Checked = true; }
+            if ((Def.EtcConf & Const.SELECT_AVERAGE) != 0) { checkBoxAverage.Checked = true; }
+            if ((Def.EtcConf & Const.SELECT_HI_LIMIT) != 0) { checkBoxLmtUpper.Checked = true; }
+            if ((Def.EtcConf & Const.SELECT_LO_LIMIT) != 0) { checkBoxLmtLower.Checked = true; }
+            if ((Def.EtcConf & Const.SELECT_AUTO_SHRINK) != 0) { checkBoxChartAutoShrink.Checked = true; }
         }
         #endregion
     }
