@@ -6,7 +6,6 @@
 // service notifies the measurements of StandIn.Gauge (the serial stand-in's gauge) after "MS".
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.Devices.Bluetooth;
