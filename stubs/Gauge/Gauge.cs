@@ -36,7 +36,7 @@ namespace StandIn
         }
 
         // 現在の設定のサンプリング周期[sec]
-        public double SamplingSeconds { get { lock (m_Lock) { return Seconds[int.Parse(m_Mode1.Substring(60, 2))]; } } }
+        public double SamplingSeconds => Seconds[SamplingCode];
 
         // 現在の設定の周期コード
         public int SamplingCode { get { lock (m_Lock) { return int.Parse(m_Mode1.Substring(60, 2)); } } }
@@ -163,12 +163,10 @@ namespace StandIn
         // ログデータ: 日時14 周期コード2 と 13文字のレコード(値6 単位1 種別1 電池2 温度3)
         private string LogFrame()
         {
-            string frame = DateTime.Now.AddMinutes(-10).ToString("yyyyMMddHHmmss") + m_Mode1.Substring(60, 2);
+            string frame = DateTime.Now.AddMinutes(-10).ToString("yyyyMMddHHmmss") + SamplingCode.ToString("D2");
             for (int i = 0; i < 10; i++)
             {
-                double value = m_Values[m_Index];
-                m_Index = (m_Index + 1) % m_Values.Length;
-                frame += FormatValue(value) + m_Mode1[2] + "M" + "30" + "025";
+                frame += FormatValue(NextValue()) + Unit + "M" + "30" + "025";
             }
             return frame;
         }

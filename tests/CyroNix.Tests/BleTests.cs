@@ -90,10 +90,9 @@ namespace CyroNix.Tests
             object ble = Get<object>(m_Form, "m_BLE");
             MethodInfo add = ble.GetType().GetMethod("AddMeasData", BindingFlags.Instance | BindingFlags.NonPublic);
             string data = "+012.31M30P0000050";
-            string bcc = data.Sum(c => (int)c).ToString("X2");
             Assert.False((bool)add.Invoke(ble, new object[] { data + "00" }));
             Assert.Empty(Data.StructMeasData);
-            Assert.True((bool)add.Invoke(ble, new object[] { data + bcc.Substring(bcc.Length - 2) }));
+            Assert.True((bool)add.Invoke(ble, new object[] { data + TestEnv.Bcc(data) }));
             Assert.Equal(12.3, Data.StructMeasData.Single().MeasData);
         }
     }

@@ -95,20 +95,14 @@ namespace CyroNix.Tests
             string frame = "R1" + "20130000003+00001000-000010+0800+0200000000000000000000000000205000000010003+00001000-00000";
             var cmdProc = new CmdProc();
             cmdProc.CmdMode(CmdProc.CmdModeNo.ReadMode1);
-            Assert.True(cmdProc.RevCommandJob(frame + Bcc(frame), 0.1));
+            Assert.True(cmdProc.RevCommandJob(frame + TestEnv.Bcc(frame), 0.1));
             Assert.False(cmdProc.RevCommandJob(frame + "00", 0.1));
-            Assert.False(cmdProc.RevCommandJob(frame + "0" + Bcc(frame + "0"), 0.1));
+            Assert.False(cmdProc.RevCommandJob(frame + "0" + TestEnv.Bcc(frame + "0"), 0.1));
             cmdProc.CmdMode(CmdProc.CmdModeNo.Meas);
             string meas = "+012.31M300252026121012000000";
-            Assert.False(cmdProc.RevCommandJob(meas + "1" + Bcc(meas + "1"), 1));
-            Assert.True(cmdProc.RevCommandJob(meas + Bcc(meas), 1));
+            Assert.False(cmdProc.RevCommandJob(meas + "1" + TestEnv.Bcc(meas + "1"), 1));
+            Assert.True(cmdProc.RevCommandJob(meas + TestEnv.Bcc(meas), 1));
             Assert.Equal(12.3, Data.StructMeasData.Last().MeasData);
-        }
-
-        private static string Bcc(string data)
-        {
-            string hex = data.Sum(c => (int)c).ToString("X");
-            return hex.Substring(hex.Length - 2);
         }
 
         [Fact]

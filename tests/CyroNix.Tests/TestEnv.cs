@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using CyroNix.Common;
 
@@ -45,6 +46,13 @@ namespace CyroNix.Tests
                 Thread.Sleep(20);
             }
             return Com.Send_Status();
+        }
+
+        // 機器のBCC: 文字コードの和の16進下2桁
+        public static string Bcc(string data)
+        {
+            string hex = data.Sum(c => (int)c).ToString("X");
+            return hex.Substring(hex.Length - 2);
         }
 
         public static bool Until(Func<bool> condition, int ms = 10000)
