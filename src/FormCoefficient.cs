@@ -40,8 +40,12 @@ namespace CyroNix {
             Log.Write("FormCoefficient:End");
         }
         private void BtnWrite_Click(object sender, EventArgs e) {
+            if (!double.TryParse(TxtCoefficient.Text, out double coefficient)) {
+                return;
+            }
             m_Canged = false;
-            Def.Coefficient = double.Parse(TxtCoefficient.Text);
+            Def.Coefficient = coefficient;
+            m_SaveCoefficient = Def.Coefficient;
         }
 
         private void BtnEnd_Click(object sender, EventArgs e) {

@@ -183,7 +183,7 @@ namespace CyroNix {
         }
         // 接続ボタン
         private void BtnConnect_Click(object sender, EventArgs e) {
-            if (this.BtnDisable.Enabled) {
+            if (Common.Com.ComOpenCheck()) {
                 //接続を切断する
                 Common.Com.CloseCom();
                 BtnConnect.Text = "接続";
@@ -206,7 +206,7 @@ namespace CyroNix {
                 return;
             }
             try {
-                Com.SendCmd(MadeBCC(comSend));
+                Com.SendCmd(comSend + MadeBCC(comSend));
                 //送信用テキストボックスクリア
                 this.SndTextBox.Clear();
             } catch (Exception ex) {

@@ -92,6 +92,8 @@ namespace CyroNix
             m_Canged = false;
             Def.LimitHi = int.Parse(TxtLimitHi.Text);
             Def.LimitLo = int.Parse(TxtLimitLo.Text);
+            m_SaveHi = Def.LimitHi;
+            m_SaveLo = Def.LimitLo;
         }
         //=========================================================================
 
@@ -104,8 +106,10 @@ namespace CyroNix
         private bool CheckMaxMin()
         {
             bool okFlag = true;
-            int wkHi = int.Parse(TxtLimitHi.Text);
-            int wkLo = int.Parse(TxtLimitLo.Text);
+            if (!int.TryParse(TxtLimitHi.Text, out int wkHi) || !int.TryParse(TxtLimitLo.Text, out int wkLo))
+            {
+                return false;
+            }
 
             if (wkHi < wkLo)
             {

@@ -29,6 +29,7 @@ namespace CyroNix {
         private void BtnWrite_Click(object sender, EventArgs e) {
             m_Canged = false;
             Def.UnitManualName = TxtUnit.Text;
+            m_SaveUnit = Def.UnitManualName;
         }
 
         private void BtnEnd_Click(object sender, EventArgs e) {

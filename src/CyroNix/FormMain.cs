@@ -622,16 +622,19 @@ namespace CyroNix
 
 					double samplingTime = Common.Mode.GetSamplingTime();
 					string unitName = UnitName;
+					bool saved;
 					if ((SamplingRate.DispRate != SamplingRate.DataRate) && (createPlotError == false)) {
-						MadeCsvDisp();
+						saved = MadeCsvDisp();
 					} else {//プロットの描画サンプル周期が装置出力周期と同じ場合は、計測データからCSVデータを作る
 						if (Common.Def.BleSelect == 0) {
-							m_csv.MadeMeasCsvFile(string.Format("[{0}]-[{1}]", TxtWriteFileName.Text, SamplingRate.DataRate.ToString()), Data.StructMeasData, samplingTime, Common.Def.DeviceRangeHi, Common.Def.DeviceRangeLo, unitName);
+							saved = m_csv.MadeMeasCsvFile(string.Format("[{0}]-[{1}]", TxtWriteFileName.Text, SamplingRate.DataRate.ToString()), Data.StructMeasData, samplingTime, Common.Def.DeviceRangeHi, Common.Def.DeviceRangeLo, unitName);
 						} else {
-							m_csv.MadeMeasCsvFile(string.Format("[{0}]-[{1}]", TxtWriteFileName.Text, SamplingRate.DataRate.ToString()), Data.StructMeasData, samplingTime, SenserRange.Hi, SenserRange.Lo, unitName);
+							saved = m_csv.MadeMeasCsvFile(string.Format("[{0}]-[{1}]", TxtWriteFileName.Text, SamplingRate.DataRate.ToString()), Data.StructMeasData, samplingTime, SenserRange.Hi, SenserRange.Lo, unitName);
 						}
 					}
-					saveRate = SamplingRate.DispRate;
+					if (saved) {
+						saveRate = SamplingRate.DispRate;
+					}
 				}
 				
 				return;

@@ -46,8 +46,13 @@ namespace CyroNix
 
         private void BtnWrite_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(this.TxtMoveAverage.Text, out int average))
+            {
+                return;
+            }
             m_Canged = false;
-            Def.AverageCount = int.Parse(this.TxtMoveAverage.Text);
+            Def.AverageCount = average;
+            m_SaveAvarage = Def.AverageCount;
         }
 
         private void BtnEnd_Click(object sender, EventArgs e)

@@ -71,7 +71,8 @@ namespace CyroNix.Tests
                 Do(() => Assert.EndsWith("：未接続", Status)),
                 Do(() => Assert.Equal("USB Serial Device (COM3)", C<ToolStripMenuItem>("MenuCom_0").Text)),
                 Do(() => Assert.True(C<ToolStripMenuItem>("MenuCom_0").Checked)),
-                Do(() => Assert.False(C<ToolStripMenuItem>("MenuCom_1").Available)));
+                Do(() => Assert.False(C<ToolStripMenuItem>("MenuCom_1").Available)),
+                Do(() => Assert.Equal((true, false), (C<ToolStripMenuItem>("MenuTermKind_2").Available, C<ToolStripMenuItem>("MenuTermKind_3").Available))));
         }
 
         [Fact]
@@ -106,7 +107,17 @@ namespace CyroNix.Tests
             string file = CsvFiles("[main]-[0.1]_*.csv").Except(before).Single();
             Assert.True(File.ReadAllLines(file).Length >= 7 + 5);
         }
-    
+
+        [Fact]
+        public void ACsvThatCouldNotBeWrittenIsOfferedAgainOnClose()
+        {
+            var messages = RunMain(new[] { DialogResult.No }, Connect().Concat(new[]
+            {
+                Do(() => Def.CsvDirPath = Path.Combine(TestEnv.Dir, "removed")),     // 保存先フォルダが無くなった
+            }).Concat(Measure(3)).ToArray());
+            Assert.Equal(new[] { "確認:表示中のデータが保存されていません。\r\nCSVファイルを保存しますか？" }, messages);
+        }
+
         // メニューで開くダイアログで steps を実行して 閉じる
         private Func<bool> Dialog<TForm>(string menu, params Func<TForm, bool>[] steps) where TForm : Form
         {

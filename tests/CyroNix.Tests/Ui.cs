@@ -118,7 +118,7 @@ namespace CyroNix.Tests
                         Trace("failed " + ex);
                         failure = failure ?? ex;
                         next = steps.Length;
-                        idle = 200;
+                        idle = 199;     // 次の Tick で画面を閉じる
                     }
                     finally
                     {

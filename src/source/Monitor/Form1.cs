@@ -647,7 +647,7 @@ namespace CyroNix
                 }
             }
 
-            for (PortCount = 0; PortCount < ItemCount; PortCount++)
+            for (; PortCount < ItemCount; PortCount++)
             {
                 menuList[PortCount].Visible = false;
             }

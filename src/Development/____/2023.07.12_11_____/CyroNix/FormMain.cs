@@ -574,9 +574,8 @@ namespace CyroNix
                     Def.AutoRangeLo = limits.YMin;
                 }
 
-                if (Data.StructMeasData.Count > 0)
+                if ((Data.StructMeasData.Count > 0) && MadeCsvDisp())
                 {
-                    MadeCsvDisp();
                     saveRate = SamplingRate.DispRate;
                     ChangeBtnSaveCsvEnable();
                 }
