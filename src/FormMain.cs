@@ -1,821 +1,778 @@
 using CyroNix.Common;
+using Microsoft.Win32;
+using ScottPlot;
+using ScottPlot.Plottable;
 using System;
 using System.Collections.Generic;
-using System.Linq;
+using System.ComponentModel;
+using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
-using System.Windows.Forms;
-using ScottPlot;
-using System.Security.Policy;
-using System.IO.Ports;
-using System.Threading;
+using System.Drawing.Printing;
+using System.Drawing.Text;
 using System.Management;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using static CyroNix.Common.Const;
+using static CyroNix.Common.Def;
+using static CyroNix.Common.CSV;
+using static System.Net.Mime.MediaTypeNames;
 
 namespace CyroNix
 {
     public partial class FormMain : Form
     {
-        private void SamplingRateMenuEnable()
+        [DllImport("gdi32.dll", EntryPoint = "BitBlt")]
+        private static extern bool BitBlt(IntPtr hdcDest,
+                            int nXDest, int nYDest, int nWidth, int nHeight,
+                            IntPtr hdcSrc, int nXSrc, int nYSrc, int dwRop);
+
+        FileLog m_fileLog = new FileLog();
+
+        private FormCom m_formCom = null;
+        private FormBLE m_formBle = null;
+
+        private GetAllModeData m_GetAllModeData;
+
+        private CsvMeasInfo m_StructCsvMeasData;
+        private CsvMeasInfo m_StructCsvLogData;
+        private double m_SaveCoefficient = 0.0d;
+        int DaviceStatus_old;
+
+        //PLOT Data
+        private SignalPlotXY measPlot = null;
+        private SignalPlotXY avePlot = null;
+        private double[] measValue = new double[maxDateNum];
+        private double?[] rawMeasValue = new double?[maxDateNum];
+        //計測無しの場合Infinityが入るためnullable「?]で対応
+        private string[] batteryValue = new string[maxDateNum];
+        private int[] tempValue = new int[maxDateNum];
+        private double[] aveValue = new double[maxDateNum];
+        private DateTime[] dateValue = new DateTime[maxDateNum];
+
+        private HLine hMaxLine = null;
+        private HLine hMinLine = null;
+        private VLine vSelectLine = null;
+        private int nextIndex = 0;
+        private double[] positions = DataGen.Consecutive(maxDateNum);
+
+        private Point? saveLeftClickPoint = null;
+        private ToolTip plotTooltip = new ToolTip();
+
+        private Bitmap screenBmp = null;
+        private bool MeasureStartFlg = false;
+        private double saveRate = 0;
+        private double nowMeasValue = 0;
+        private bool ConnectFlg = false;
+
+        private CSV m_csv;
+
+        static double CsvOriginalRangeHi;
+        static double CsvOriginalRangeLo;
+        static double CsvDispRangeHi;
+        static double CsvDispRangeLo;
+
+        SamplingRateInfo SamplingRate;
+        SenserRangeInfo SenserRange;
+
+        bool plotMaxMsgDisplayed = false;
+        bool mesDataMaxMsgDisplayed = false;
+        bool createPlotError = false;
+
+        //BLE
+        bool BleErrorDisplayed = false;
+        private System.Drawing.Color blinkColor = Color.Red;
+
+        const int SRCCOPY = 0x00CC0020;
+
+        string saveWriteFileName = "";
+        bool writeFileNameError = false;
+
+        private IContainer components;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem MenuFile;
+        private ToolStripMenuItem MenuExit;
+        private ToolStripMenuItem MenuPort;
+        private ToolStripMenuItem MenuCom_0;
+        private ToolStripMenuItem MenuCom_1;
+        private ToolStripMenuItem MenuCom_2;
+        private ToolStripMenuItem MenuCom_3;
+        private ToolStripMenuItem MenuCom_4;
+        private ToolStripMenuItem MenuCom_5;
+        private ToolStripMenuItem MenuCom_6;
+        private ToolStripMenuItem MenuCom_7;
+        private ToolStripMenuItem MenuTerm;
+        private ToolStripMenuItem MenuTermKind_0;
+        private ToolStripMenuItem MenuTermKind_1;
+        private ToolStripMenuItem MenuTermKind_2;
+        private ToolStripMenuItem MenuTermOpen;
+        private ToolStripMenuItem MenuSensorRange;
+        private ToolStripMenuItem MenuSensorRange_DeviceSet;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripMenuItem MenuSensorRange_Auto;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripMenuItem MenuSensorRangePlus_0;
+        private ToolStripMenuItem MenuSensorRangePlus_1;
+        private ToolStripMenuItem MenuSensorRangePlus_2;
+        private ToolStripMenuItem MenuSensorRangePlus_3;
+        private ToolStripMenuItem MenuSensorRangePlus_4;
+        private ToolStripMenuItem MenuSensorRangePlus_5;
+        private ToolStripMenuItem MenuSensorRangePlus_6;
+        private ToolStripMenuItem MenuSensorRangePlus_7;
+        private ToolStripMenuItem MenuSensorRangePlus_8;
+        private ToolStripMenuItem MenuSensorRangePlus_9;
+        private ToolStripMenuItem MenuSensorRangePlus_10;
+        private ToolStripMenuItem MenuSensorRangePlus_11;
+        private ToolStripMenuItem MenuSensorRangePlus_12;
+        private ToolStripMenuItem MenuSensorRangeNonMinus;
+        private ToolStripMenuItem MenuSensorRangeCoupling;
+        private ToolStripMenuItem MenuSensorRangeMinus_01;
+        private ToolStripMenuItem MenuUnit;
+        private ToolStripMenuItem MenuUnit_Auto;
+        private ToolStripSeparator toolStripSeparator4;
+        private ToolStripMenuItem MenuUnitKind_0;
+        private ToolStripMenuItem MenuUnitKind_1;
+        private ToolStripMenuItem MenuUnitKind_2;
+        private ToolStripMenuItem MenuUnitKind_3;
+        private ToolStripMenuItem MenuUnitKind_4;
+        private ToolStripMenuItem MenuUnitKind_5;
+        private ToolStripMenuItem MenuUnitKind_6;
+        private ToolStripMenuItem MenuUnitKind_7;
+        private ToolStripMenuItem MenuUnitKind_8;
+        private ToolStripMenuItem MenuUnitKind_9;
+        private ToolStripMenuItem MenuUnitKind_10;
+        private ToolStripMenuItem MenuUnitKind_11;
+        private ToolStripSeparator toolStripSeparator5;
+        private ToolStripMenuItem MenuUnitKind_Input;
+        private ToolStripMenuItem MenuSampling;
+        private ToolStripMenuItem MenuSampling_Auto;
+        private ToolStripSeparator toolStripSeparator6;
+        private ToolStripMenuItem MenuSamplingKind_0;
+        private ToolStripMenuItem MenuSamplingKind_1;
+        private ToolStripMenuItem MenuSamplingKind_2;
+        private ToolStripMenuItem MenuSamplingKind_3;
+        private ToolStripMenuItem MenuSamplingKind_4;
+        private ToolStripMenuItem MenuSamplingKind_5;
+        private ToolStripMenuItem MenuSamplingKind_6;
+        private ToolStripMenuItem MenuSamplingKind_7;
+        private ToolStripMenuItem MenuSamplingKind_8;
+        private ToolStripMenuItem MenuSamplingKind_9;
+        private ToolStripMenuItem MenuSamplingKind_10;
+        private ToolStripMenuItem MenuSamplingKind_11;
+        private ToolStripMenuItem MenuSamplingKind_12;
+        private ToolStripMenuItem MenuSamplingKind_13;
+        private ToolStripMenuItem MenuSamplingKind_14;
+        private ToolStripMenuItem MenuSamplingKind_15;
+        private ToolStripMenuItem MenuAvarage;
+        private ToolStripMenuItem MenuCoefficient;
+        private ToolStripMenuItem MenuLimitSetiing;
+        private ToolStripMenuItem MenuDeviceSetting;
+        private ToolStripMenuItem MenuDeviceSettingMode1;
+        private ToolStripMenuItem MenuDeviceSettingMode2;
+        private Button BtnMeasStart;
+        private Button BtnMeasStop;
+        private Button BtnFileDisp;
+        private Button BtnPrint;
+        private GroupBox groupBox1;
+        private RadioButton RadioBtmSelFile;
+        private RadioButton RadioBtmSelMeas;
+        private GroupBox groupBox2;
+        private CheckBox CheckBoxDispMode;
+        private System.Windows.Forms.Label LblMeasData;
+        private System.Windows.Forms.Label LblUnit;
+        private System.Windows.Forms.Label label1;
+        private CheckBox checkBoxAverage;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label LblBattry;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label LblAverage;
+        private System.Windows.Forms.Label LblCoefficient;
+        private System.Windows.Forms.Label label12;
+        private CheckBox checkBoxLmtUpper;
+        private CheckBox checkBoxLmtLower;
+        private System.Windows.Forms.Label LblLmtUpper;
+        private System.Windows.Forms.Label LblLmtLower;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label LblStartTime;
+        private System.Windows.Forms.Label label19;
+        private TextBox TxtWriteFileName;
+        private CheckBox checkBoxChartAutoShrink;
+        private Button BtnChartExpansion;
+        private Button BtnChartShrink;
+        private StatusStrip statusStrip1;
+        private ToolStripStatusLabel toolStripComStatus;
+        private ToolStripStatusLabel toolStripStatusLabel;
+        private GroupBox groupBox3;
+        private GroupBox groupBox4;
+        private ToolStripSeparator toolStripSeparator7;
+        private ToolStripMenuItem MenuSensorRangeMinus_02;
+        private ToolStripMenuItem MenuSensorRangeMinus_03;
+        private ToolStripMenuItem MenuSensorRangeMinus_04;
+        private ToolStripMenuItem MenuSensorRangeMinus_05;
+        private ToolStripMenuItem MenuTermKind_3;
+        private ToolStripMenuItem MenuTermKind_4;
+        private ToolStripMenuItem MenuTermKind_5;
+        private ToolStripMenuItem MenuTermKind_6;
+        private HScrollBar PlotScrollBar;
+        private FormsPlot FormsPlot;
+        private Button BtnSaveCsv;
+        private GroupBox groupBox5;
+        private System.Windows.Forms.Timer PlotRenderTimer;
+        private System.Windows.Forms.Label LblAveData;
+        private ToolStripMenuItem MenuDeviceSettingLog;
+        private System.Windows.Forms.Timer CreatePlotTimer;
+        private ComboBox cmbPageSec;
+        private System.Windows.Forms.Label LblSelectLine;
+        private System.Windows.Forms.Label LblSampling;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label7;
+        private GroupBox groupBox6;
+        private System.Windows.Forms.Label LblDataCount;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Timer GetAllModeDataTimer;
+        private PrintDocument PrintDocument1;
+        private PrintDialog PrintDialog1;
+        private TextBox TxtReadFileName;
+        private System.Windows.Forms.Timer BlinkTimer;
+        private ToolStripMenuItem MenuTermClose;
+        private CheckBox checkBoxLogSelect;
+        private System.Windows.Forms.Label lblVersion;
+        private System.Windows.Forms.Label LblDeviceStatus;
+        private ToolStripMenuItem MenuBleSetting;
+        private System.Windows.Forms.Timer TimerBleStartCheck;
+
+        public FormMain()
         {
-            List<ToolStripMenuItem> RateMenu = new List<ToolStripMenuItem>();
-            RateMenu.Add(MenuSamplingKind_0);
-            RateMenu.Add(MenuSamplingKind_1);
-            RateMenu.Add(MenuSamplingKind_2);
-            RateMenu.Add(MenuSamplingKind_3);
-            RateMenu.Add(MenuSamplingKind_4);
-            RateMenu.Add(MenuSamplingKind_5);
-            RateMenu.Add(MenuSamplingKind_6);
-            RateMenu.Add(MenuSamplingKind_7);
-            RateMenu.Add(MenuSamplingKind_8);
-            RateMenu.Add(MenuSamplingKind_9);
-            RateMenu.Add(MenuSamplingKind_10);
-            RateMenu.Add(MenuSamplingKind_11);
-            RateMenu.Add(MenuSamplingKind_12);
-            RateMenu.Add(MenuSamplingKind_13);
-            RateMenu.Add(MenuSamplingKind_14);
-            RateMenu.Add(MenuSamplingKind_15);
+            ErrorInfo errorInfo = new ErrorInfo();
+            InitializeComponent();
 
-            int SelCode = Def.GetSamplingCode(Mode.GetSamplingTime());
-            
-            foreach(var item in RateMenu)
-            {
-                bool val = true;
+            m_fileLog.LogDirectory = "log";
+            m_fileLog.SIZE = 10485760;
+            m_fileLog.LOGFILECOUNT = 1;
+            m_fileLog.Initialize(1024);
+            Log.Initialize(m_fileLog, errorInfo);
+            Log.Write("FormMain:Start");
 
-                //モード3で1usec以下は選択不可
-                if (item.Text == Def.GetSamplingName(1))
-                {
-                    if (Mode.Mode1WriteData.Mode3Sensor != 1) 
-                    {
-                        val = false;
-                    }
-                }
+            Def.Initialize();
 
-                //今のサンプリングと比較して遅い方は何れかのモードで取れないのでNG
-                if (Def.GetSamplingCode(item.Text) < SelCode)
-                {
-                    val = false;
-                }
-                item.Enabled = val;
-            }
+            DispVersion();
         }
-
-        private void InitRangeMenu()
+        private void FormMain_Load(object sender, EventArgs e)
         {
-            if (Def.RangeSelect == 0)
+            try
             {
-                MenuSensorRange_DeviceSet.Checked = true;
-            }
-            else if (Def.RangeSelect == 1)
-            {
-                MenuSensorRange_Auto.Checked = true;
-            }
-            else //Def.RangeSelect == 2 手動
-            {
-                //最大値
-                List<ToolStripMenuItem> MinusPlusMenu = new List<ToolStripMenuItem>();
-                MinusPlusMenu.Add(MenuSensorRangePlus_0);
-                MinusPlusMenu.Add(MenuSensorRangePlus_1);
-                MinusPlusMenu.Add(MenuSensorRangePlus_2);
-                MinusPlusMenu.Add(MenuSensorRangePlus_3);
-                MinusPlusMenu.Add(MenuSensorRangePlus_4);
-                MinusPlusMenu.Add(MenuSensorRangePlus_5);
-                MinusPlusMenu.Add(MenuSensorRangePlus_6);
-                MinusPlusMenu.Add(MenuSensorRangePlus_7);
-                MinusPlusMenu.Add(MenuSensorRangePlus_8);
-                MinusPlusMenu.Add(MenuSensorRangePlus_9);
-                MinusPlusMenu.Add(MenuSensorRangePlus_10);
-                MinusPlusMenu.Add(MenuSensorRangePlus_11);
-                MinusPlusMenu.Add(MenuSensorRangePlus_12);
-                foreach (var item in MinusPlusMenu)
-                {
-                    if ((int)double.Parse(item.Text) == Def.ManualRangeHi)
-                    {
-                        item.Checked = true;
-                    }
-                }
+                IniFileRead();
 
-                //最小値
-                if (Def.ManualRangeLo == 0)
+                if (Def.BleSelect == 0)
                 {
-                    MenuSensorRangeNonMinus.Checked = true;
-                }
-                else if (-Def.ManualRangeHi == Def.ManualRangeLo)
-                {
-                    MenuSensorRangeCoupling.Checked = true;
+                    m_formCom = new FormCom();
+                    m_formCom.Hide();
+                    m_formCom.InitCom();
                 }
                 else
                 {
-                    List<ToolStripMenuItem> PlusMinusMenu = new List<ToolStripMenuItem>();
-                    PlusMinusMenu.Add(MenuSensorRangeMinus_01);
-                    PlusMinusMenu.Add(MenuSensorRangeMinus_02);
-                    PlusMinusMenu.Add(MenuSensorRangeMinus_03);
-                    PlusMinusMenu.Add(MenuSensorRangeMinus_04);
-                    PlusMinusMenu.Add(MenuSensorRangeMinus_05);
-                    foreach (var item in PlusMinusMenu)
-                    {
-                        if ((int)double.Parse(item.Text) == Def.ManualRangeLo)
-                        {
-                            item.Checked = true;
-                        }
-                    }
+                    m_formBle = new FormBLE();
+                    m_formBle.Hide();
                 }
+
+                Data.InitStructData();
+                SetRangeDate(Def.RangeHi, Def.RangeLo);
+                m_GetAllModeData = new GetAllModeData();
+                if (Def.BleSelect == 0)
+                {
+                    InitComPortMenu();
+                }
+                InitTermMenu();
+                InitUnitMenu();
+                InitSamplingRateMenu();
+                InitRangeMenu();
+                InitFormPlot();
+                m_StructCsvMeasData.MeasData = new List<CsvMeasDataInfo>();
+                m_StructCsvLogData.MeasData = new List<CsvMeasDataInfo>();
+
+                DisptoolStripComStatus(false);
+                DispLblDeviceStatus(false);
+                LabelIntialize(false);
+                ChangeBtnEnable();
+                ChangeMenuEnable();
+
+                MenuControlForBLE();
+
+                RadioBtmSelMeas.Checked = true;
+
+                CheckBoxLmtUpperEnabel();
+            }
+            catch (Exception ex)
+            {
+                string msg = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
+                Console.WriteLine(msg);
+                Log.Write(msg);
             }
         }
 
-        private void DeviceSettingMode2MenuEnable()
+        private void FormMain_Closing(object sender, FormClosingEventArgs e)
         {
-            if(Mode.Mode1WriteData.Mode3TremNo == 2)
+            //CSV保存確認
+            CsvOutputCheckDialog();
+
+            Def.RangeHi = DispRangeHi();
+            Def.RangeLo = DispRangeLo();
+            Def.UnitName = DispUnitName();
+            Def.SamplingRate = DispSamplingRate();
+            if (RadioBtmSelFile.Checked)//ファイル取込み
             {
-                MenuDeviceSettingMode2.Enabled = true;
+                Def.Coefficient = m_SaveCoefficient;
+            }
+            IniFileWrite();
+
+            // シリアル受信解除
+            if (Def.BleSelect == 0)
+            {
+                Com.CloseCom();
             }
             else
             {
-                MenuDeviceSettingMode2.Enabled = false;
+                m_formBle.BlePairEnd();
+                m_formBle.Close();
             }
+
+            Log.Write("FormMain:End");
+            Log.Exit();
         }
-        
-        private void InitFormPlot()
+        private void ChangeMenuEnable()
         {
-            FormsPlot.RightClicked -= FormsPlot.DefaultRightClickEvent;
-            FormsPlot.MouseWheel += FormsPlot_MouseWheel;
-
-            PlotIntialize();
-            InitCmbPageSec();
-            SubLineIntialize();
-
-            // CSVの初期化
-            m_csv = new CSV();
-            m_csv.InitCsvMeasStructData();
-
-            PlotRenderTimer.Interval = renderingRate;
-            PlotRenderTimer.Enabled = true;
-            CreatePlotTimer.Interval = renderingRate;
-        }
-
-        private void CheckMenuExclusively(object sender, ToolStripMenuItem upper)
-        {
-            foreach (ToolStripMenuItem item in upper.DropDownItems)
+            if (MeasureStartFlg)
             {
-                if (sender == item)
+                MenuPort.Enabled = false;
+                MenuTerm.Enabled = false;
+                MenuBleSetting.Enabled = false;
+
+                MenuSensorRange.Enabled = true;
+                MenuUnit.Enabled = false;
+                MenuSampling.Enabled = false;
+                MenuAvarage.Enabled = true;
+                MenuCoefficient.Enabled = true;
+                MenuLimitSetiing.Enabled = true;
+                MenuDeviceSetting.Enabled = false;
+            }
+            else if (CsvMode)
+            {
+                MenuPort.Enabled = false;
+                MenuTerm.Enabled = false;
+                MenuBleSetting.Enabled = false;
+
+                MenuSensorRange.Enabled = true;
+                MenuUnit.Enabled = false;
+                MenuSampling.Enabled = false;
+                MenuAvarage.Enabled = true;
+                MenuCoefficient.Enabled = true;
+                MenuLimitSetiing.Enabled = true;
+                MenuDeviceSetting.Enabled = false;
+            }
+            else
+            {
+                if (ConnectFlg)
                 {
-                    item.Checked = true;
+                    MenuPort.Enabled = false;
+                    MenuTerm.Enabled = true;
+                    MenuBleSetting.Enabled = true;
+
+                    MenuSensorRange.Enabled = true;
+                    MenuUnit.Enabled = true;
+                    MenuSampling.Enabled = true;
+                    MenuAvarage.Enabled = true;
+                    MenuCoefficient.Enabled = true;
+                    MenuLimitSetiing.Enabled = true;
+                    MenuDeviceSetting.Enabled = true;
+                    MenuTermOpen.Enabled = false;
+                    MenuTermClose.Enabled = true;
                 }
                 else
                 {
-                    item.Checked = false;
+                    MenuPort.Enabled = true;
+                    MenuTerm.Enabled = true;
+                    MenuBleSetting.Enabled = true;
+
+                    MenuSensorRange.Enabled = false;
+                    MenuUnit.Enabled = false;
+                    MenuSampling.Enabled = false;
+                    MenuAvarage.Enabled = false;
+                    MenuCoefficient.Enabled = false;
+                    MenuLimitSetiing.Enabled = false;
+                    MenuDeviceSetting.Enabled = false;
+                    MenuTermOpen.Enabled = true;
+                    MenuTermClose.Enabled = false;
                 }
             }
         }
 
-        private void MenuExit_Click(object sender, EventArgs e)
+        private void ChangeBtnEnable()
         {
-            this.Close();
-        }
-
-        private void MenuStripComPort_Click(object sender, EventArgs e)
-        {
-            CheckMenuExclusively(sender, MenuPort);
-            ToolStripMenuItem item = (ToolStripMenuItem)sender;
-            string comm = item.Text.Substring(item.Text.IndexOf("(")+1);
-            Def.ComPortName = comm.Substring(0, comm.IndexOf(")"));
-        }
-
-        private void MenuStripTremSel_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void MenuStripTremSel_CheckedChanged(object sender, EventArgs e)
-        {
-
-        }
-
-        private void MenuStripTremOpen_Click(object sender, EventArgs e)
-        {
-            Log.Write("COM接続開始");
-            // COMポートのオープン
-            if (Com.OpenCom(Def.ComPortName) == false)
+            checkBoxLogSelect.Visible = false;
+            if (MeasureStartFlg)
             {
-                MessageBox.Show("COMポートの通信に失敗しました。", "警告");
+                RadioBtmSelMeas.Enabled = false;
+                RadioBtmSelFile.Enabled = false;
+                TxtWriteFileName.Enabled = false;
+                BtnMeasStart.Enabled = false;
+                BtnMeasStop.Enabled = true;
+                BtnPrint.Enabled = true;
+                PlotScrollBar.Enabled = false;
+                FormsPlot.Configuration.LeftClickDragPan = false;
+                BtnSaveCsv.Enabled = false;
+                return;
+            }
+            else if (CsvMode)
+            {
+                RadioBtmSelMeas.Enabled = true;
+                RadioBtmSelFile.Enabled = true;
+                TxtWriteFileName.Enabled = true;
+                TxtWriteFileName.Visible = false;
+                TxtReadFileName.Visible = true;
+                CheckBoxDispMode.Enabled = false;
+                CheckBoxDispMode.Checked = false;
+                checkBoxChartAutoShrink.Enabled = false;
+                checkBoxChartAutoShrink.Checked = false;
+                BtnMeasStart.Enabled = false;
+                BtnMeasStop.Enabled = false;
+                BtnFileDisp.Enabled = true;
+                BtnPrint.Enabled = true;
+                BtnSaveCsv.Enabled = false;
+                return;
+            }
+            else
+            {
+                if (ConnectFlg)
+                {
+                    RadioBtmSelMeas.Enabled = true;
+                    RadioBtmSelFile.Enabled = true;
+                    TxtWriteFileName.Enabled = true;
+                    TxtWriteFileName.Visible = true;
+                    TxtReadFileName.Visible = false;
+                    CheckBoxDispMode.Enabled = true;
+                    CheckBoxDispMode.Checked = false;
+                    checkBoxChartAutoShrink.Enabled = true;
+                    checkBoxChartAutoShrink.Checked = false;
+                    BtnMeasStart.Enabled = true;
+                    BtnMeasStop.Enabled = false;
+                    BtnFileDisp.Enabled = false;
+                    BtnPrint.Enabled = true;
+                    PlotScrollBar.Enabled = true;
+                    FormsPlot.Configuration.LeftClickDragPan = true;
+                    ChangeBtnSaveCsvEnable();
+                }
+                else
+                {
+                    RadioBtmSelMeas.Enabled = true;
+                    RadioBtmSelFile.Enabled = true;
+                    TxtWriteFileName.Enabled = true;
+                    TxtWriteFileName.Visible = true;
+                    TxtReadFileName.Visible = false;
+                    CheckBoxDispMode.Enabled = true;
+                    checkBoxChartAutoShrink.Enabled = true;
+
+                    BtnMeasStart.Enabled = false;
+                    BtnMeasStop.Enabled = false;
+                    BtnFileDisp.Enabled = false;
+                    BtnPrint.Enabled = true;
+                    BtnSaveCsv.Enabled = false;
+                }
+            }
+        }
+
+        private void ChangeBtnSaveCsvEnable()
+        {
+            if (!MeasureStartFlg
+                && (!CsvMode && Data.StructMeasData.Count > 0)
+                && (saveRate != SamplingRate.DispRate)
+                && !createPlotError)
+            {
+                BtnSaveCsv.Enabled = true;
+            }
+            else
+            {
+                BtnSaveCsv.Enabled = false;
+            }
+        }
+
+        private void RadioBtmSelMeas_Click(object sender, EventArgs e)
+        {
+            if (RadioBtmSelMeas.Checked)
+            {
                 return;
             }
 
-            if (Com.ComOpenCheck())
+            if (ClearPlotCheckDialog())
             {
-                m_GetAllModeData.GatData();
-                GetAllModeDataTimer.Start();
-                ((ToolStripMenuItem)sender).Checked = true;
+                RadioBtmSelMeas.Checked = true;
+                RadioBtmSelFile.Checked = false;
+            }
+        }
+
+        private void RadioBtmSelFile_Click(object sender, EventArgs e)
+        {
+            if (RadioBtmSelFile.Checked)
+            {
+                return;
             }
 
-        }
-        private void MenuStripTremClose_Click(object sender, EventArgs e)
-        {
-            Log.Write("COM接続終了");
-            MenuTermOpen.Checked = false;
+            if (ClearPlotCheckDialog())
+            {
+                RadioBtmSelFile.Checked = true;
+                RadioBtmSelMeas.Checked = false;
+            }
 
-            Com.CloseCom();
-            DisptoolStripComStatus(false);
             DispLblDeviceStatus(false);
-
-            ChangeBtnEnable();
-            ChangeMenuEnable();
         }
 
-        private void MenuSampling_CheckUpdate(object sender, System.EventArgs e)
+        private void RadioBtmSelMeas_CheckedChanged(object sender, EventArgs e)
         {
-            int number = 0;
-            int DefSampling = 2;
-            foreach (ToolStripMenuItem item in MenuSampling.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
+            if (RadioBtmSelMeas.Checked)//計測
             {
-                if(number >= DefSampling || number == 0)
+                CsvMode = false;
+                if (m_SaveCoefficient != 0)
                 {
-                    if (sender == item)
-                    {
-                        item.Checked = true;
-                    }
-                    else
-                    {
-                        item.Checked = false;
-                    }
+                    Def.Coefficient = m_SaveCoefficient;
                 }
-                number++;
-            }
-        }
-        
-        private void MenuSampling_Auto_Click(object sender, System.EventArgs e)
-        {
 
-            //値を更新
-            try
-            {
-                Def.SamplingSelect = 0;
-                MenuSampling_CheckUpdate(sender, e);
+                this.BackColor = SystemColors.Control;
+                ClearPlotData();
+                LabelIntialize(CsvMode);
+                ChangeBtnEnable();
+                ChangeMenuEnable();
 
-                if (MeasureStartFlg == false && CheckSamplingRate() == true)
-                {
-                    CreatePlotData();
-                }
-            }
-            catch (Exception ex)
-            {
-                string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(Buf);
-                Log.Write(Buf);
+                SetCmbPageSecDefaultIdx();
+                SetRangeMenuForMeasure();
             }
 
-            // 選択線の表示を消す
-            SelectLineVisible(false);
-            // チャートページの更新
-            ChangePlotPage();
-            // TickSpacingの更新
-            ChangeTickLabel();
-
-            ChangeBtnSaveCsvEnable();
-        }
-        
-        private void MenuStripSampling_Click(object sender, EventArgs e)
-        {
-            try
-            {               
-                Def.SamplingSelect = 1;
-                // ユーザーが指定したサンプリング
-                Def.SamplingRate = Def.GetSamplingRate(((ToolStripMenuItem)sender).Text);
-                LblSampling.Text = System.Convert.ToString(Def.SamplingRate);
-                MenuSampling_CheckUpdate(sender, e);
-
-                if (MeasureStartFlg == false && CheckSamplingRate() == true)
-                {
-                    CreatePlotData();
-                }
-            }
-            catch (Exception ex)
-            {
-                string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.WriteLine(Buf);
-                Log.Write(Buf);
-            }
-            // 選択線の表示を消す
-            SelectLineVisible(false);
-            // チャートページの更新
-            ChangePlotPage();
-            // TickSpacingの更新
-            ChangeTickLabel();
-            ChangeBtnSaveCsvEnable();
+            DispLblDeviceStatus(true);
         }
 
-        private void MenuUnit_CheckUpdate(object sender, System.EventArgs e)
+        private void RadioBtmSelFile_CheckedChanged(object sender, EventArgs e)
         {
-            int number = 0;
-            int DefDispUnit = 2;
-            int DispUnitMax = MenuUnit.DropDownItems.Count - 2;
-            int BelowDispuUnit = 0;
-            int DispUnit = MenuUnit.DropDownItems.Count - 1;
-            foreach (ToolStripMenuItem item in MenuUnit.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
+            if (RadioBtmSelFile.Checked)//ファイル取込み
             {
-                if((number >= DefDispUnit && number < DispUnitMax) || number == BelowDispuUnit || number == DispUnit)
-                {
-                    if (sender == item)
-                    {
-                        item.Checked = true;
-                    }
-                    else
-                    {
-                        item.Checked = false;
-                    }
-                }
-                number++;
+                //CSV保存確認
+                CsvOutputCheckDialog();
+
+                CsvMode = true;
+                m_SaveCoefficient = Def.Coefficient;
+                this.BackColor = Color.Thistle;
+                ClearPlotData();
+                LabelIntialize(CsvMode);
+                ChangeBtnEnable();
+                ChangeMenuEnable();
+
+                SetCmbPageSecDefaultIdx();
+                SetRangeMenuForCsvRaed();
             }
         }
-
-        private void MenuUnit_Auto_Click(object sender, System.EventArgs e)
+        private void CheckBoxDispMode_CheckedChanged(object sender, EventArgs e)
         {
-            Def.UnitSelect = 0;
-            string DispExp = Mode.GetUnitName();
-            if(DispExp == null || DispExp == "無し")
+            if (CheckBoxDispMode.Checked)
             {
-                DispExp = "--";
-            }
-            LblUnit.Text = DispExp;
-
-            SetPlotLabelYTitle(false);
-            MenuUnit_CheckUpdate(sender, e);
-        }
-
-        private void MenuStripUnit_Click(object sender, EventArgs e)
-        {
-            Def.UnitSelect = 1;
-            Def.UnitName = ((ToolStripMenuItem)sender).Text;
-            if(Def.UnitSelect != 0)
-            {
-                string DispExp = Def.UnitName;
-                if (Def.UnitName == "無し")
-                {
-                    DispExp = "--";
-                }
-                LblUnit.Text = DispExp;
-                SetPlotLabelYTitle(false);
-            }
-            MenuUnit_CheckUpdate(sender, e);
-
-        }
-
-        private void MenuUnit_Input_Click(object sender, System.EventArgs e)
-        {
-            FormUnit fm = new FormUnit();
-            fm.ShowDialog();
-            fm.Dispose();
-            Def.UnitSelect = 2;
-            LblUnit.Text = Def.UnitManualName;
-            SetPlotLabelYTitle(false);
-            MenuUnit_CheckUpdate(sender, e);
-
-        }
-
-
-        private void MenuRange_CheckUpdate(object sender, System.EventArgs e)
-        {
-            int number = 0;
-            int DefDispUnit = 1;
-            int DispUnit = 3;
-            int BelowDispUnit = 17;
-            
-            
-            //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
-            {
-                if (number != DefDispUnit && number != DispUnit && number != BelowDispUnit)
-                {
-                    if (sender == item)
-                    {
-                        item.Checked = true;
-                    }
-                    else
-                    {
-                        item.Checked = false;
-                    }
-                }
-                number++;
-            }
-        }
-
-        private void MenuRange_Plus_CheckUpdate(object sender, System.EventArgs e)
-        {
-            int number = 0;
-            int DefDispUnit = 1;
-            int DispUnit = 3;
-            int BelowDispUnit = 17;
-            int MinusDispUnit = 16;
-
-
-            //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
-            {
-                if (number != DefDispUnit && number != DispUnit && number != BelowDispUnit && number <= MinusDispUnit)
-                {
-                    if (sender == item)
-                    {
-                        item.Checked = true;
-                    }
-                    else
-                    {
-                        item.Checked = false;
-                    }
-                }
-                number++;
-            }
-        }
-
-        private void MenuRange_Minus_CheckUpdate(object sender, System.EventArgs e)
-        {
-            int number = 0;
-            int def = 18;
-
-            //Range
-            foreach (ToolStripMenuItem item in MenuSensorRange.DropDownItems.Cast<ToolStripItem>().Select(i => i as ToolStripMenuItem))
-            {
-                if (number >= def)
-                {
-                    if (sender == item)
-                    {
-                        item.Checked = true;
-                    }
-                    else
-                    {
-                        item.Checked = false;
-                    }
-                }
-                number++;
-            }
-        }
-
-        private void MenuRange_Auto_Click(object sender, System.EventArgs e)
-        {
-            if (CsvMode == false)
-            {
-                Def.RangeSelect = 0;
+                CheckBoxDispMode.Text = "移動平均";
+                LblMeasData.Visible = false;
+                LblAveData.Visible = true;
             }
             else
             {
-                CsvRangeSelect = 0;
-                CsvDispRangeHi = CsvOriginalRangeHi;
-                CsvDispRangeLo = CsvOriginalRangeLo;
+                CheckBoxDispMode.Text = "リアルタイム値";
+                LblMeasData.Visible = true;
+                LblAveData.Visible = false;
             }
-
-            MenuRange_CheckUpdate(sender, e);
         }
 
-        private void MenuRange_Manual_Click(object sender, System.EventArgs e)
+        //*******↓ COM PORT ↓**********************************************
+        private void InitComPortMenu()
         {
-            if (CsvMode == false)
+            List<ToolStripMenuItem> menuList = new List<ToolStripMenuItem>()
             {
-                Def.RangeSelect = 1;
+                MenuCom_0,MenuCom_1,MenuCom_2,MenuCom_3,MenuCom_4,MenuCom_5,MenuCom_6,MenuCom_7,
+            };
+
+            int PortCount;
+            int ItemCount;
+            PortCount = 0;
+
+            ItemCount = MenuPort.DropDownItems.Count;  //メニューItem数
+
+            string[] deviceNames = m_formCom.GetDeviceNames();
+            if (deviceNames != null)
+            {
+                for (PortCount = 0; PortCount < deviceNames.Length; PortCount++)
+                {
+                    if ((PortCount >= ItemCount))
+                    {
+                        break;
+                    }
+
+                    menuList[PortCount].Text = deviceNames[PortCount];
+                    menuList[PortCount].Visible = true;
+                    if (deviceNames[PortCount].IndexOf(Def.ComPortName) >= 0)
+                    {
+                        menuList[PortCount].Checked = true;
+                    }
+                }
+            }
+
+            for (; PortCount < (ItemCount); PortCount++)
+            {
+                menuList[PortCount].Visible = false;
+            }
+        }
+
+        //亝亝亝端子メニュー設定亞亞亞
+        private void InitTermMenu()
+        {
+            List<ToolStripMenuItem> menuList = new List<ToolStripMenuItem>()
+            {
+                MenuTermKind_0,MenuTermKind_1,MenuTermKind_2,MenuTermKind_3,MenuTermKind_4,MenuTermKind_5,MenuTermKind_6,
+            };
+
+            int PortCount;
+            int ItemCount;
+            PortCount = 0;
+
+            int enumCount = Enum.GetNames(typeof(TERM)).Length;
+            ItemCount = MenuTerm.DropDownItems.Count - 2;  //メニューItem数
+
+            //メニュー名をセット
+            for (PortCount = 0; ((PortCount < enumCount) && (PortCount < ItemCount)); PortCount++)
+            {
+                menuList[PortCount].Text = Def.GetTermName(PortCount);
+                menuList[PortCount].Visible = true;
+                if (menuList[PortCount].Text.CompareTo(Def.TermName) == 0)
+                {
+                    menuList[PortCount].Checked = true;
+                }
+            }
+
+            for (; PortCount < ItemCount; PortCount++)
+            {
+                menuList[PortCount].Visible = false;
+            }
+        }
+
+        //亝亝亝単位メニュー設定亞亞亞
+        private void InitUnitMenu()
+        {
+            MenuUnit_Auto.Checked = false;
+            MenuUnitKind_Input.Checked = false;
+
+            if (Def.UnitSelect == 0)
+            {
+                MenuUnit_Auto.Checked = true;
+            }
+            else if (Def.UnitSelect == 2)
+            {
+                MenuUnitKind_Input.Checked = true;
             }
             else
             {
-                CsvRangeSelect = 1;
-            }
-            MenuRange_CheckUpdate(sender, e);
-        }
+                List<ToolStripMenuItem> menuList = new List<ToolStripMenuItem>();
+                menuList.Add(MenuUnitKind_0);
+                menuList.Add(MenuUnitKind_1);
+                menuList.Add(MenuUnitKind_2);
+                menuList.Add(MenuUnitKind_3);
+                menuList.Add(MenuUnitKind_4);
+                menuList.Add(MenuUnitKind_5);
+                menuList.Add(MenuUnitKind_6);
+                menuList.Add(MenuUnitKind_7);
+                menuList.Add(MenuUnitKind_8);
+                menuList.Add(MenuUnitKind_9);
+                menuList.Add(MenuUnitKind_10);
+                menuList.Add(MenuUnitKind_11);
 
-        private void MenuStripPlusRange_Click(object sender, EventArgs e)
-        {
-            ToolStripMenuItem ClickedItem = (ToolStripMenuItem)sender;
-            
-            if (CsvMode == false)
-            {
-                Def.RangeSelect = 2;
-                Def.ManualRangeHi = double.Parse(ClickedItem.Text);
-                if (MenuSensorRangeCoupling.Checked)
+                int index = 0;
+                foreach (ToolStripMenuItem menu in menuList)
                 {
-                    Def.ManualRangeLo = -Def.ManualRangeHi;
-                }
-            }
-            else
-            {
-                CsvRangeSelect = 2;
-                CsvDispRangeHi = double.Parse(ClickedItem.Text);
-                if (MenuSensorRangeCoupling.Checked)
-                {
-                    CsvDispRangeLo = -CsvDispRangeHi;
-                }
-            }
-
-            MenuRange_Plus_CheckUpdate(sender, e);
-        }
-
-        private void MenuRange_PlusOnly_Click(object sender, EventArgs e)
-        {
-            if (CsvMode == false)
-            {
-                Def.ManualRangeLo = 0;
-            }
-            else
-            {
-                CsvDispRangeLo = 0;
-            }
-            MenuRange_Minus_CheckUpdate(sender, e);
-        }
-
-        private void MenuRange_Coupling_Click(object sender, EventArgs e)
-        {
-            if (CsvMode == false)
-            {
-                Def.ManualRangeLo = -Def.ManualRangeHi;
-            }
-            else
-            {
-                CsvDispRangeLo = -CsvDispRangeHi;
-            }
-            MenuRange_Minus_CheckUpdate(sender, e);
-        }
-
-        private void MenuStripMinusRange_Click(object sender, EventArgs e)
-        {
-            ToolStripMenuItem ClickedItem = (ToolStripMenuItem)sender;
-            if (CsvMode == false)
-            {
-                Def.ManualRangeLo = double.Parse(ClickedItem.Text);
-            }
-            else
-            {
-                CsvDispRangeLo = double.Parse(ClickedItem.Text);
-            }
-            MenuRange_Minus_CheckUpdate(sender, e);
-        }
-
-        private bool IniFileRead()
-        {
-            bool NgFlg = false;
-            try
-            {
-                IniFile IniRead = new IniFile(@".\KRONE-Monitor.ini");
-                // 保存ディレクトリの取得、指定がなければユーザーフォルダ
-                string DefSavePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-
-                #region Fileセクションの読込
-                // CSVファイル
-                Def.CsvDirPath = IniRead.GetString("File", "SaveDir", DefSavePath);
-                Def.LogDirPath = IniRead.GetString("File", "SaveLogDir", DefSavePath);
-
-                Def.CsvFileName = IniRead.GetString("File", "CsvName", "Test_Datas");
-                Def.LogFileName = IniRead.GetString("File", "LogName", "Test_LogDatas");
-                #endregion
-
-                #region COMセクションの読込
-                // COMポート
-                Def.ComPortName = IniRead.GetString("COM", "ComPort", "");
-                Def.ComTimeOut = IniRead.GetInt("COM", "TimeOut", (int)1);
-                Def.ComRetryCount = IniRead.GetInt("COM", "RetryCount", (int)3);
-                #endregion
-
-                #region MEASセクションの読込
-                Def.TermName = IniRead.GetString("MEAS", "Term", "KDM32");
-
-                // レンジ設定
-                Def.RangeSelect = IniRead.GetInt("MEAS", "RangeSelect", (int)0);
-                Def.RangeHi = double.Parse(IniRead.GetString("MEAS", "RangeHi", "0.0"));
-                Def.RangeLo = double.Parse(IniRead.GetString("MEAS", "RangeLo", "0.0"));
-
-                // 単位設定
-                Def.UnitSelect = IniRead.GetInt("MEAS", "UnitSelect", (int)0);
-                Def.UnitName = IniRead.GetString("MEAS", "UnitName", "");
-                Def.UnitManualName = IniRead.GetString("MEAS", "UnitManualName", "");
-
-
-                // サンプリング時間
-                Def.SamplingSelect = IniRead.GetInt("MEAS", "SamplingSelect", (int)0);
-                Def.SamplingRate = double.Parse(IniRead.GetString("MEAS", "Sampling", "1.0"));
-
-                Def.AverageCount = IniRead.GetInt("MEAS", "AveNum", (int)1);
-                Def.Coefficient = double.Parse(IniRead.GetString("MEAS", "Coefficient", "1.0"));
-
-                // 閾値
-                Def.LimitHi = IniRead.GetInt("MEAS", "LimitHi", (int)0);
-                Def.LimitLo = IniRead.GetInt("MEAS", "LimitLo", (int)0);
-                #endregion
-
-                #region ETCセクションの読込
-                // 最大データ数
-                Def.MaxData = IniRead.GetInt("ETC", "MaxDatas", (int)30000);
-                Def.EtcConf = IniRead.GetInt("ETC", "EtcConf", (int)0);
-                #endregion
-                #region BLEセクションの読込
-                // デバイス情報読み込み
-                Def.BleSelect = IniRead.GetInt("BLE", "BleSel", (int)0);
-                Def.BleDeviceName = IniRead.GetString("BLE", "Name", "Rbt");
-                Def.BleServiceUUID = IniRead.GetString("BLE", "ServiceUUID", "27ADC9CA-35EB-465A-9154-B8FF9076F3E8");
-                Def.BleNotifyReadUUID = IniRead.GetString("BLE", "NotifyReadUUID", "27ADC9CB-35EB-465A-9154-B8FF9076F3E8");
-                Def.BleWriteWithoutResponceUUID = IniRead.GetString("BLE", "WriteWithoutResponceUUID", "27ADC9CC-35EB-465A-9154-B8FF9076F3E8");
-                Def.BleSelectedDeviceName = IniRead.GetString("BLE", "SelectedDevice", "");
-                #endregion
-            }
-            catch (FormatException ex)
-            {
-                string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.Write(Buf);
-                Log.Write(Buf);
-            }
-            return NgFlg;
-        }
-
-        private bool IniFileWrite()
-        {
-            bool NgFlg = false;
-            try
-            {
-                IniFile IniWrite = new IniFile(@".\KRONE-Monitor.ini");
-                #region Fileセクションの書込
-                IniWrite.WriteString("File", "SaveDir", Def.CsvDirPath ?? "");
-                IniWrite.WriteString("File", "SaveLogDir", Def.LogDirPath ?? "");
-
-                IniWrite.WriteString("File", "CsvName", Def.CsvFileName ?? "");
-                IniWrite.WriteString("File", "LogName", Def.LogFileName ?? "");
-                #endregion
-
-                #region COMセクションの書込
-                // COMポート
-                IniWrite.WriteString("COM", "ComPort", Def.ComPortName ?? "");
-                IniWrite.WriteString("COM", "TimeOut", Convert.ToString(Def.ComTimeOut));
-                IniWrite.WriteString("COM", "RetryCount", Convert.ToString(Def.ComRetryCount));
-                #endregion
-
-                #region MEASセクションの書込
-                IniWrite.WriteString("MEAS", "Term", Def.TermName ?? "");
-
-                // レンジ設定
-                IniWrite.WriteString("MEAS", "RangeSelect", Convert.ToString(Def.RangeSelect));
-                IniWrite.WriteString("MEAS", "RangeHi", Convert.ToString(Def.RangeHi));
-                IniWrite.WriteString("MEAS", "RangeLo", Convert.ToString(Def.RangeLo));
-
-                // 単位設定
-                IniWrite.WriteString("MEAS", "UnitSelect", Convert.ToString(Def.UnitSelect));
-                IniWrite.WriteString("MEAS", "UnitName", Def.UnitName ?? "");
-                IniWrite.WriteString("MEAS", "UnitManualName", Def.UnitManualName ?? "");
-
-                // サンプリング時間
-                IniWrite.WriteString("MEAS", "SamplingSelect", Convert.ToString(Def.SamplingSelect));
-                IniWrite.WriteString("MEAS", "Sampling", Convert.ToString(Def.SamplingRate));
-
-                IniWrite.WriteString("MEAS", "AveNum", Convert.ToString(Def.AverageCount));
-                IniWrite.WriteString("MEAS", "Coefficient", Convert.ToString(Def.Coefficient));
-
-                // 閾値
-                IniWrite.WriteString("MEAS", "LimitHi", Convert.ToString(Def.LimitHi));
-                IniWrite.WriteString("MEAS", "LimitLo", Convert.ToString(Def.LimitLo));
-                #endregion
-
-                #region ETCセクションの書込
-                // 最大データ数
-                IniWrite.WriteString("ETC", "MaxDatas", Convert.ToString(Def.MaxData));
-                IniWrite.WriteString("ETC", "EtcConf", Convert.ToString(Def.EtcConf));
-                #endregion
-                #region BLEの値書き込み
-                Def.BleSelect = IniWrite.GetInt("BLE", "BleSel", (int)0);
-                IniWrite.WriteString("BLE", "BleSel", Convert.ToString(Def.BleSelect));
-                IniWrite.WriteString("BLE", "Name", Def.BleDeviceName ?? "");
-                IniWrite.WriteString("BLE", "ServiceUUID", Def.BleServiceUUID ?? "");
-                IniWrite.WriteString("BLE", "NotifyReadUUID", Def.BleNotifyReadUUID ?? "");
-                IniWrite.WriteString("BLE", "WriteWithoutResponceUUID", Def.BleWriteWithoutResponceUUID ?? "");
-                IniWrite.WriteString("BLE", "SelectedDevice", Def.BleSelectedDeviceName ?? "");
-                #endregion
-            }
-            catch (FormatException ex)
-            {
-                string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.Write(Buf);
-                Log.Write(Buf);
-            }
-            return NgFlg;
-        }
-
-        #region Plot関係
-        private string UnitName
-        {
-            get
-            {
-                if (CsvMode)
-                {
-                    return CsvUnitName;
-                }
-                else
-                {
-                    return Def.DispUnitName();
+                    menu.Text = Def.GetUnitName(index++);
+                    if (menu.Text == Def.UnitName)
+                    {
+                        menu.Checked = true;
+                    }
                 }
             }
         }
 
-        private string DecimalPointFormat
+        //単位メニューの表示
+        private void UnitMenuEnable()
         {
-            get
-            {
-                if (CsvMode)
-                {
-                    return CsvDecimalPointFormat;
-                }
-                else
-                {
-                    return Def.GetDecimalPointFormat();
-                }
-            }
+            bool enable = (Common.Mode.Mode1WriteData.Mode3TremNo != 0);
+            toolStripSeparator4.Visible = enable;
+            MenuUnitKind_0.Visible = enable;
+            MenuUnitKind_1.Visible = enable;
+            MenuUnitKind_2.Visible = enable;
+            MenuUnitKind_3.Visible = enable;
+            MenuUnitKind_4.Visible = enable;
+            MenuUnitKind_5.Visible = enable;
+            MenuUnitKind_6.Visible = enable;
+            MenuUnitKind_7.Visible = enable;
+            MenuUnitKind_8.Visible = enable;
+            MenuUnitKind_9.Visible = enable;
+            MenuUnitKind_10.Visible = enable;
+            MenuUnitKind_11.Visible = enable;
+
+            toolStripSeparator5.Visible = true;
+            MenuUnitKind_Input.Visible = true;
         }
 
-        private void PlotIntialize()
+        //単位メニューの選択可に設定
+        private void UnitMenuAllEnable()
         {
-            // スクロールやドラッグによるグラフの移動を無効にする
-            FormsPlot.Configuration.Pan = false;
-            // マウスホイールでのグラフの拡大縮小を無効にする
-            FormsPlot.Configuration.Zoom = false;
-            // 中クリックによる軸の自動調整を無効にする
-            FormsPlot.Configuration.MiddleClickAutoAxis = false;
-            // マウスダブルクリックによるベンチマークの実行を無効にする
-            FormsPlot.Configuration.DoubleClickBenchmark = false;
-            // PlotのY-Axisスケールを固定する
-            FormsPlot.Configuration.LockVerticalAxis = true;
-            // 左ドラッグによるグラフの移動を有効にする
-            FormsPlot.Configuration.LeftClickDragPan = true;
-            // 右ドラッグによる拡大縮小を無効にする
-            FormsPlot.Configuration.RightClickDragZoom = false;
-            // 中ドラッグによる拡大縮小を無効にする
-            FormsPlot.Configuration.MiddleClickDragZoom = false;
-            // マウスホイールによる拡大縮小を無効にする
-            FormsPlot.Configuration.ScrollWheelZoom = false;
+            bool enable = true;
 
+            MenuUnitKind_0.Enabled = enable;
+            MenuUnitKind_1.Enabled = enable;
+            MenuUnitKind_2.Enabled = enable;
+            MenuUnitKind_3.Enabled = enable;
+            MenuUnitKind_4.Enabled = enable;
+            MenuUnitKind_5.Enabled = enable;
+            MenuUnitKind_6.Enabled = enable;
+            MenuUnitKind_7.Enabled = enable;
+            MenuUnitKind_8.Enabled = enable;
+            MenuUnitKind_9.Enabled = enable;
+            MenuUnitKind_10.Enabled = enable;
+            MenuUnitKind_11.Enabled = enable;
 
-            measPlot = FormsPlot.Plot.AddSignalXY(positions, measValue, Color.Blue);
-            avePlot = FormsPlot.Plot.AddSignalXY(positions, aveValue, Color.Red);
-
-            measPlot.MaxRenderIndex = nextIndex;
-            avePlot.MaxRenderIndex = nextIndex;
-
-            avePlot.IsVisible = checkBoxAverage.Checked;
-
-            FormsPlot.Plot.SetAxisLimitsX(0, samplingNum);
-
-            ChangeAxisY();
+            MenuUnitKind_Input.Enabled = enable;
         }
 
-        // Y軸の表示範囲を変更
-        private void ChangeAxisY()
+        private void InitSamplingRateMenu()
         {
-            // 表示範囲の設定
-            if (SenserRange.Mode == 1)
+            MenuSampling_Auto.Checked = false;
+
+            if (Def.SamplingSelect == 0)
             {
-                // 自動設定
-                FormsPlot.Plot.AxisAutoY();
+                MenuSampling_Auto.Checked = true;
+                return;
             }
-            else
+
+            List<ToolStripMenuItem> menuList = new List<ToolStripMenuItem>()
             {
-                // 上下20%余裕をもって表示
-                // 下限が0(手動レンジ下限無し)の場合を考慮する
-                FormsPlot.Plot.SetAxisLimitsY(SenserRange.Lo - Math.Abs(SenserRange.Lo) * 0.2, SenserRange.Hi + Math.Abs(SenserRange.Hi) * 0.2);
+                MenuSamplingKind_0,MenuSamplingKind_1,MenuSamplingKind_2,MenuSamplingKind_3,
+                MenuSamplingKind_4,MenuSamplingKind_5,MenuSamplingKind_6,MenuSamplingKind_7,
+                MenuSamplingKind_8,MenuSamplingKind_9,MenuSamplingKind_10,MenuSamplingKind_11,
+                MenuSamplingKind_12,MenuSamplingKind_13,MenuSamplingKind_14,MenuSamplingKind_15,
+            };
+
+            int showCount = 0;
+            int enumCount = 0;
+            int ItemCount = menuList.Count;
+
+            //メニュー名をセット
+            for (; enumCount < ItemCount; enumCount++)
+            {
+                double rate = 0;
+                string name = "";
+                Def.GetSamplingRateAndName(enumCount, ref rate, ref name);
+                menuList[showCount].Text = name;
+                if (Def.SamplingRate == rate)
+                {
+                    menuList[showCount].Checked = true;
+                }
+                showCount++;
             }
         }
-
-        private void cmbPageSec_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            try
-            {
-                ChangeTickLabel();
-                PlotScrollBar.Maximum = (int)Math.Floor((double)nextIndex / GetPlotPerPage());
-            } catch (Exception ex)
-            {
-                string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
-                Console.Write(Buf);
-                Log.Write(Buf);
-            }
-        }
-
-
-        private void ChangeTickLabel()
-        {
-
-            ScottPlot.AxisLimits drange = FormsPlot.Plot.GetAxisLimits();
-
-            // TickSpacingを規定値にセットしてから、TickSpacingとTickの間隔を合わせる
-            SelectTickSpacing();
-            if(MeasureStartFlg)
-            {
-                if(checkBoxChartAutoShrink.Checked)
-                {
-                    SetPageSpan(0, false);
-                }
-                else
-                {
-                    SetPageSpan(nextIndex, false);
-                }
-            }
-            else
-            {
-                if(vSelectLine!= null && vSelectLine.IsVisible) 
-                {
-                    SetPageSpan(vSelectLine.X, false);
-                }
-                else
-                {
-                    SetPageSpan(drange.XMin, false);
-                }
-            }
-        }
-
-        #endregion
     }
 }

@@ -3,17 +3,29 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.IO.Ports;
-
-#region Added
 using System.Collections.Generic;
 using static System.Net.Mime.MediaTypeNames;
 using System.Security.Cryptography;
-#endregion
 
 namespace CyroNix
 {
     public partial class FormMain : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1609,5 +1621,8 @@ namespace CyroNix
             this.PerformLayout();
 
         }
+
+        #endregion
+
     }
 }
