@@ -112,14 +112,5 @@ namespace CyroNix
             Common.Mode.Mode1WriteData.U_Unit = _wk2;
             ChangeMode1(true);
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -2,6 +2,15 @@ namespace CyroNix
 {
     partial class FormMode
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
