@@ -407,7 +407,7 @@ namespace CyroNix
             {
                 for (int cnt = 0; cnt < len; cnt++)
                 {
-                    BCCtotal += (int)char.Parse(sndCmdData.Substring(cnt, 1));
+                    BCCtotal += char.Parse(sndCmdData.Substring(cnt, 1));
                 }
                 BCC = BCCtotal.ToString("X");
                 BCC = BCC.Substring(BCC.Length - 2, 2);
@@ -435,7 +435,7 @@ namespace CyroNix
             {
                 for (int cnt = 0; cnt < len; cnt++)
                 {
-                    BCCtotal += (int)(rcvCmdData.Substring(cnt,1))[0];
+                    BCCtotal += rcvCmdData.Substring(cnt,1)[0];
                 }
                 BCC = BCCtotal.ToString("X");
                 BCC = BCC.Substring(BCC.Length - 2, 2);

@@ -239,7 +239,7 @@ namespace CyroNix {
             string bcc = "00";
             try {
                 for (int i = 0; i < count; i++) {
-                    tmp += (int)char.Parse(measCmdData.Substring(i, 1));
+                    tmp += char.Parse(measCmdData.Substring(i, 1));
                 }
                 bcc = tmp.ToString("X");
                 bcc = bcc.Substring(bcc.Length - 2, 2);

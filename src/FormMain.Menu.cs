@@ -563,44 +563,44 @@ namespace CyroNix
                 #region COMセクションの読込
                 // COMポート
                 Def.ComPortName = IniRead.GetString("COM", "ComPort", "");
-                Def.ComTimeOut = IniRead.GetInt("COM", "TimeOut", (int)1);
-                Def.ComRetryCount = IniRead.GetInt("COM", "RetryCount", (int)3);
+                Def.ComTimeOut = IniRead.GetInt("COM", "TimeOut", 1);
+                Def.ComRetryCount = IniRead.GetInt("COM", "RetryCount", 3);
                 #endregion
 
                 #region MEASセクションの読込
                 Def.TermName = IniRead.GetString("MEAS", "Term", "KDM32");
 
                 // レンジ設定
-                Def.RangeSelect = IniRead.GetInt("MEAS", "RangeSelect", (int)0);
+                Def.RangeSelect = IniRead.GetInt("MEAS", "RangeSelect", 0);
                 Def.RangeHi = double.Parse(IniRead.GetString("MEAS", "RangeHi", "0.0"));
                 Def.RangeLo = double.Parse(IniRead.GetString("MEAS", "RangeLo", "0.0"));
 
                 // 単位設定
-                Def.UnitSelect = IniRead.GetInt("MEAS", "UnitSelect", (int)0);
+                Def.UnitSelect = IniRead.GetInt("MEAS", "UnitSelect", 0);
                 Def.UnitName = IniRead.GetString("MEAS", "UnitName", "");
                 Def.UnitManualName = IniRead.GetString("MEAS", "UnitManualName", "");
 
 
                 // サンプリング時間
-                Def.SamplingSelect = IniRead.GetInt("MEAS", "SamplingSelect", (int)0);
+                Def.SamplingSelect = IniRead.GetInt("MEAS", "SamplingSelect", 0);
                 Def.SamplingRate = double.Parse(IniRead.GetString("MEAS", "Sampling", "1.0"));
 
-                Def.AverageCount = IniRead.GetInt("MEAS", "AveNum", (int)1);
+                Def.AverageCount = IniRead.GetInt("MEAS", "AveNum", 1);
                 Def.Coefficient = double.Parse(IniRead.GetString("MEAS", "Coefficient", "1.0"));
 
                 // 閾値
-                Def.LimitHi = IniRead.GetInt("MEAS", "LimitHi", (int)0);
-                Def.LimitLo = IniRead.GetInt("MEAS", "LimitLo", (int)0);
+                Def.LimitHi = IniRead.GetInt("MEAS", "LimitHi", 0);
+                Def.LimitLo = IniRead.GetInt("MEAS", "LimitLo", 0);
                 #endregion
 
                 #region ETCセクションの読込
                 // 最大データ数
-                Def.MaxData = IniRead.GetInt("ETC", "MaxDatas", (int)30000);
-                Def.EtcConf = IniRead.GetInt("ETC", "EtcConf", (int)0);
+                Def.MaxData = IniRead.GetInt("ETC", "MaxDatas", 30000);
+                Def.EtcConf = IniRead.GetInt("ETC", "EtcConf", 0);
                 #endregion
                 #region BLEセクションの読込
                 // デバイス情報読み込み
-                Def.BleSelect = IniRead.GetInt("BLE", "BleSel", (int)0);
+                Def.BleSelect = IniRead.GetInt("BLE", "BleSel", 0);
                 Def.BleDeviceName = IniRead.GetString("BLE", "Name", "Rbt");
                 Def.BleServiceUUID = IniRead.GetString("BLE", "ServiceUUID", "27ADC9CA-35EB-465A-9154-B8FF9076F3E8");
                 Def.BleNotifyReadUUID = IniRead.GetString("BLE", "NotifyReadUUID", "27ADC9CB-35EB-465A-9154-B8FF9076F3E8");
@@ -669,7 +669,7 @@ namespace CyroNix
                 IniWrite.WriteString("ETC", "EtcConf", Convert.ToString(Def.EtcConf));
                 #endregion
                 #region BLEの値書き込み
-                Def.BleSelect = IniWrite.GetInt("BLE", "BleSel", (int)0);
+                Def.BleSelect = IniWrite.GetInt("BLE", "BleSel", 0);
                 IniWrite.WriteString("BLE", "BleSel", Convert.ToString(Def.BleSelect));
                 IniWrite.WriteString("BLE", "Name", Def.BleDeviceName ?? "");
                 IniWrite.WriteString("BLE", "ServiceUUID", Def.BleServiceUUID ?? "");
@@ -775,7 +775,7 @@ namespace CyroNix
             try
             {
                 ChangeTickLabel();
-                PlotScrollBar.Maximum = (int)Math.Floor((double)nextIndex / GetPlotPerPage());
+                PlotScrollBar.Maximum = (int)Math.Floor(nextIndex / GetPlotPerPage());
             } catch (Exception ex)
             {
                 string Buf = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;

@@ -155,7 +155,7 @@ namespace CyroNix
             }
 
             // 小流量カット値
-            TxtLowCutRate.Text = (((double)Mode.Mode1WriteData.LowCutRate) / 10.0).ToString("F1");
+            TxtLowCutRate.Text = (Mode.Mode1WriteData.LowCutRate / 10.0).ToString("F1");
 
             // サンプリングレート
             if (1 <= Mode.Mode1WriteData.SamplingRate && Mode.Mode1WriteData.SamplingRate <= 16)
@@ -224,7 +224,7 @@ namespace CyroNix
             // 流量メニュー
             CmbBoxUnit.SelectedIndex = Def.GetUnitIndex(Mode.Mode1WriteData.Unit);
             CmbBoxDecimalpoint.SelectedIndex = Mode.Mode1WriteData.Decimalpoint;
-            TxtKnPipingRadius.Text = (((double)Mode.Mode1WriteData.KnPipingRadius) / 100.0).ToString("F2");
+            TxtKnPipingRadius.Text = (Mode.Mode1WriteData.KnPipingRadius / 100.0).ToString("F2");
 
             // 出力・カウントタイミング
             CmbBoxOutputTiming.SelectedIndex = Mode.Mode1WriteData.OutputTiming;
@@ -1075,7 +1075,7 @@ namespace CyroNix
             ChangeMode2(true);
             if (RdoBtnSelect_InputCurrent.Checked)
             {
-                Mode.Mode2WriteData.SelectIV = (short)0;
+                Mode.Mode2WriteData.SelectIV = 0;
                 RdoBtnSelect_InputCurrent.BackColor = RDOBTN_OFF_COLOR;
                 Mode2ScaleOperationEnable(true);
             }
