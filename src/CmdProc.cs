@@ -565,7 +565,7 @@ namespace CyroNix
             }
             catch (Exception Ex)
             {
-                if (Ex.HResult == -2147024882)
+                if (Ex.HResult == CyroNix.Common.Data.E_OUTOFMEMORY)
                 {
                     CyroNix.Common.Data.MeasDataLimitCount = true;
                 }

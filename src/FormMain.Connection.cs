@@ -62,7 +62,7 @@ namespace CyroNix
         /// </summary>
         private void MenuControlForBLE()
         {
-            if (Def.BleSelect == 1)
+            if (Def.BleSelect == (int)Def.BLE_SELECT.BLE_USED)
             {
                 //メニュー非活性化を強制させメニューを有効化
                 ChangeMenuEnable();

@@ -567,7 +567,7 @@ namespace CyroNix
         {
             try
             {
-                if (SenserRange.Mode == 1)
+                if (SenserRange.Mode == Const.SELECT_RANGE_AUTORANGE)
                 {
                     AxisLimits limits = FormsPlot.Plot.GetAxisLimits(0, 0);
                     Def.AutoRangeHi = limits.YMax;
@@ -745,7 +745,7 @@ namespace CyroNix
         {
             try
             {
-                if (m_GetAllModeData.Stat == 0)
+                if (m_GetAllModeData.Stat == GetAllModeData.STATE.RUN)
                 {
                     return;
                 }
@@ -998,7 +998,7 @@ namespace CyroNix
 
         private void SetRangeDataCsvRaed(double rangeHi, double rangeLo)
         {
-            CsvRangeSelect = 0;
+            CsvRangeSelect = Const.SELECT_RANGE_DEVICE;
             CsvOriginalRangeHi = rangeHi;
             CsvOriginalRangeLo = rangeLo;
             CsvDispRangeHi = CsvOriginalRangeHi;

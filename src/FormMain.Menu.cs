@@ -60,11 +60,11 @@ namespace CyroNix
 
         private void InitRangeMenu()
         {
-            if (Def.RangeSelect == 0)
+            if (Def.RangeSelect == Const.SELECT_RANGE_DEVICE)
             {
                 MenuSensorRange_DeviceSet.Checked = true;
             }
-            else if (Def.RangeSelect == 1)
+            else if (Def.RangeSelect == Const.SELECT_RANGE_AUTORANGE)
             {
                 MenuSensorRange_Auto.Checked = true;
             }
@@ -247,7 +247,7 @@ namespace CyroNix
             //値を更新
             try
             {
-                Def.SamplingSelect = 0;
+                Def.SamplingSelect = Const.SELECT_AUTO;
                 MenuSampling_CheckUpdate(sender, e);
 
                 if (MeasureStartFlg == false && CheckSamplingRate() == true)
@@ -276,7 +276,7 @@ namespace CyroNix
         {
             try
             {               
-                Def.SamplingSelect = 1;
+                Def.SamplingSelect = Const.SELECT_MANUAL;
                 // ユーザーが指定したサンプリング
                 Def.SamplingRate = Def.GetSamplingRate(((ToolStripMenuItem)sender).Text);
                 LblSampling.Text = System.Convert.ToString(Def.SamplingRate);
@@ -328,7 +328,7 @@ namespace CyroNix
 
         private void MenuUnit_Auto_Click(object sender, System.EventArgs e)
         {
-            Def.UnitSelect = 0;
+            Def.UnitSelect = Const.SELECT_AUTO;
             string DispExp = Mode.GetUnitName();
             if(DispExp == null || DispExp == "無し")
             {
@@ -342,9 +342,9 @@ namespace CyroNix
 
         private void MenuStripUnit_Click(object sender, EventArgs e)
         {
-            Def.UnitSelect = 1;
+            Def.UnitSelect = Const.SELECT_MANUAL;
             Def.UnitName = ((ToolStripMenuItem)sender).Text;
-            if(Def.UnitSelect != 0)
+            if(Def.UnitSelect != Const.SELECT_AUTO)
             {
                 string DispExp = Def.UnitName;
                 if (Def.UnitName == "無し")
@@ -363,7 +363,7 @@ namespace CyroNix
             FormUnit fm = new FormUnit();
             fm.ShowDialog();
             fm.Dispose();
-            Def.UnitSelect = 2;
+            Def.UnitSelect = Const.SELECT_INPUT;
             LblUnit.Text = Def.UnitManualName;
             SetPlotLabelYTitle(false);
             MenuUnit_CheckUpdate(sender, e);
@@ -451,11 +451,11 @@ namespace CyroNix
         {
             if (CsvMode == false)
             {
-                Def.RangeSelect = 0;
+                Def.RangeSelect = Const.SELECT_RANGE_DEVICE;
             }
             else
             {
-                CsvRangeSelect = 0;
+                CsvRangeSelect = Const.SELECT_RANGE_DEVICE;
                 CsvDispRangeHi = CsvOriginalRangeHi;
                 CsvDispRangeLo = CsvOriginalRangeLo;
             }
@@ -467,11 +467,11 @@ namespace CyroNix
         {
             if (CsvMode == false)
             {
-                Def.RangeSelect = 1;
+                Def.RangeSelect = Const.SELECT_RANGE_AUTORANGE;
             }
             else
             {
-                CsvRangeSelect = 1;
+                CsvRangeSelect = Const.SELECT_RANGE_AUTORANGE;
             }
             MenuRange_CheckUpdate(sender, e);
         }
@@ -482,7 +482,7 @@ namespace CyroNix
             
             if (CsvMode == false)
             {
-                Def.RangeSelect = 2;
+                Def.RangeSelect = Const.SELECT_RANGE_MANUAL;
                 Def.ManualRangeHi = double.Parse(ClickedItem.Text);
                 if (MenuSensorRangeCoupling.Checked)
                 {
@@ -491,7 +491,7 @@ namespace CyroNix
             }
             else
             {
-                CsvRangeSelect = 2;
+                CsvRangeSelect = Const.SELECT_RANGE_MANUAL;
                 CsvDispRangeHi = double.Parse(ClickedItem.Text);
                 if (MenuSensorRangeCoupling.Checked)
                 {
@@ -757,7 +757,7 @@ namespace CyroNix
         private void ChangeAxisY()
         {
             // 表示範囲の設定
-            if (SenserRange.Mode == 1)
+            if (SenserRange.Mode == Const.SELECT_RANGE_AUTORANGE)
             {
                 // 自動設定
                 FormsPlot.Plot.AxisAutoY();

@@ -401,7 +401,7 @@ namespace CyroNix
 
 			//ble毎回Device Statusが正常か判断
 			// 通信異常
-			if (Common.Def.BleSelect == 1) {
+			if (Common.Def.BleSelect == (int)Common.Def.BLE_SELECT.BLE_USED) {
 				if (m_formBle.BleStartCheck() == -1) {
 					string disp = "BLE通信異常です。\r\n装置をリセットして、ペアリングからやり直してください。\r\n計測を停止します。";
 					cpResult.DispMessage = disp;
@@ -493,7 +493,7 @@ namespace CyroNix
 			LblStartTime.Text = "";
 			LblAveData.Text = "----";
 			LblMeasData.Text = "----";
-			if (Common.Def.UnitSelect == 0) {
+			if (Common.Def.UnitSelect == Common.Const.SELECT_AUTO) {
 				LblUnit.Text = "--";
 			}else if (Common.Def.UnitSelect == (int)DispUnit.指数) {
 				LblUnit.Text = Common.Def.DispUnitName();
@@ -502,7 +502,7 @@ namespace CyroNix
 			}
 			SetPlotLabelYTitle(csvMode);
 			LblDataCount.Text = "--";
-			if (Common.Def.SamplingSelect == 0) {
+			if (Common.Def.SamplingSelect == Common.Const.SELECT_AUTO) {
 				LblSampling.Text = "--";
 			}else {
 				LblSampling.Text = Common.Def.DispSamplingRate().ToString();
@@ -524,12 +524,12 @@ namespace CyroNix
 		/// </summary>
 		private void LblChangeAutoSetting() {
 			//単位
-			if (Common.Def.UnitSelect == 0) {
+			if (Common.Def.UnitSelect == Common.Const.SELECT_AUTO) {
 				LblUnit.Text = (Common.Def.DispUnitName() == "無し")?"--":Common.Def.DispUnitName();
 				SetPlotLabelYTitle(false);
 			}
 
-			if (Common.Def.SamplingSelect == 0) {
+			if (Common.Def.SamplingSelect == Common.Const.SELECT_AUTO) {
 				LblSampling.Text = Common.Def.DispSamplingRate().ToString();
 			}
 		}
@@ -542,7 +542,7 @@ namespace CyroNix
 				//計測初回プロット作成時のエラーチェックフラグをリセットしておく				
 				ResetErrorDetectFlg();
 
-				if (Common.Def.BleSelect == 1) {
+				if (Common.Def.BleSelect == (int)Common.Def.BLE_SELECT.BLE_USED) {
 					//ラベル等の初期化処理
 					if (!ClearPlotCheckDialog()) {
 						return;
@@ -587,7 +587,7 @@ namespace CyroNix
 
 		private void BtnMeasStop_Click(object sender, EventArgs e) {
 			MeasStop();
-			if(Common.Def.BleSelect == 1) {
+			if(Common.Def.BleSelect == (int)Common.Def.BLE_SELECT.BLE_USED) {
 				SamplingRateMenuEnable();
 			}
 		}
@@ -598,7 +598,7 @@ namespace CyroNix
 				Cursor.Current = Cursors.WaitCursor;
 				MeasermentEnd();
 				//BleのDevice Stausが正常になったためReset
-				DaviceStatus_old = 0;
+				DaviceStatus_old = Common.Def.DEVICE_STATUS_NORMAL;
 				//計測停止時にプロット作成タイマー停止
 				CreatePlotTimer.Enabled = false;
 
@@ -613,7 +613,7 @@ namespace CyroNix
 					}
 				}
 
-				if (SenserRange.Mode == 1) {
+				if (SenserRange.Mode == Common.Const.SELECT_RANGE_AUTORANGE) {
 					var axesLm = FormsPlot.Plot.GetAxisLimits(0, 0);
 					Common.Def.AutoRangeHi = axesLm.YMax;
 					Common.Def.AutoRangeLo = axesLm.YMin;

@@ -659,11 +659,11 @@ namespace CyroNix
             MenuUnit_Auto.Checked = false;
             MenuUnitKind_Input.Checked = false;
 
-            if (Def.UnitSelect == 0)
+            if (Def.UnitSelect == Const.SELECT_AUTO)
             {
                 MenuUnit_Auto.Checked = true;
             }
-            else if (Def.UnitSelect == 2)
+            else if (Def.UnitSelect == Const.SELECT_INPUT)
             {
                 MenuUnitKind_Input.Checked = true;
             }
@@ -742,7 +742,7 @@ namespace CyroNix
         {
             MenuSampling_Auto.Checked = false;
 
-            if (Def.SamplingSelect == 0)
+            if (Def.SamplingSelect == Const.SELECT_AUTO)
             {
                 MenuSampling_Auto.Checked = true;
                 return;

@@ -94,7 +94,7 @@ namespace CyroNix.Common
             }
             else
             {
-                if (BleStat.ConnectEnable == 10)
+                if (BleStat.ConnectEnable == (int)BLE_CONNECT_STAT.BLE_CONNECT_END)
                 {
                     // 接続中の場合 切断する
                     ConnectInfoDispose();
@@ -230,7 +230,7 @@ namespace CyroNix.Common
 
             string str = "ペアリング対象デバイス未検出";
             BleStat.StateText = str;
-            BleStat.PairEnable = 1;
+            BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_NONE;
 
             Log.Write("ペアリングタイムアウト:" + DeviceInfoList[m_SelectDeviceListIndex].Name);
         }
@@ -264,7 +264,7 @@ namespace CyroNix.Common
                         }
                         else
                         {
-                            BleStat.PairEnable = 2;
+                            BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_END;
                         }
                     }
                     else
@@ -273,7 +273,7 @@ namespace CyroNix.Common
                         string str = "ペアリング対象デバイス未検出";
                         Console.WriteLine(str);
                         BleStat.StateText = str;
-                        BleStat.PairEnable = 1;
+                        BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_NONE;
 
                         Log.Write("ペアリング対象デバイス未検出:" + DeviceInfoList[m_SelectDeviceListIndex].Name);
                     }
@@ -326,18 +326,18 @@ namespace CyroNix.Common
                 System.Threading.Thread.Sleep(3000);    // 3sec 待つ
 
                 BleStat.StateText = "ペアリングが終了しました。";
-                BleStat.PairEnable = 2;
+                BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_END;
             }
         }
 
         private async void Unpair()
         {
-            BleStat.ConnectEnable = 0;
+            BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_START;
             DeviceUnpairingResult result = await m_PairedDeviceInfomation.DeviceInformation.Pairing.UnpairAsync();
 
             m_PairedDeviceInfomation = null;
             BleStat.StateText = "ペアリング終了";
-            BleStat.PairEnable = 1;
+            BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_NONE;
         }
 
         private static void PairingRequestedHandler(
@@ -382,7 +382,7 @@ namespace CyroNix.Common
             ConnectionProcessStatus result = ConnectionProcessStatus.Success;
 
             BleConnectBusy = true;
-            BleStat.ConnectEnable = 10;
+            BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_CONNECT_END;
             m_BluetoothLeConnectedDevice = await BluetoothLEDevice.FromIdAsync(m_PairedDeviceInfomation.Id);
             if (m_BluetoothLeConnectedDevice == null)
             {
@@ -481,13 +481,13 @@ namespace CyroNix.Common
 
             if (result == ConnectionProcessStatus.PreprocessingError || result == ConnectionProcessStatus.ServiceError)
             {
-                BleStat.ConnectEnable = 4;
+                BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_CONNECT_REQUEST;
                 BleStat.StateText = "接続異常発生、再度ペアリングを行って下さい。";
             }
             else if (result != ConnectionProcessStatus.Success)
             {
                 ConnectInfoDispose();
-                BleStat.ConnectEnable = 4;
+                BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_CONNECT_REQUEST;
                 BleStat.StateText = "接続異常発生、再度ペアリングを行って下さい。";
             }
 
@@ -536,16 +536,16 @@ namespace CyroNix.Common
                 {
                     ConnectInfoClear();
                     BleStat.StateText = "切断中です。";
-                    BleStat.ConnectEnable = 2;
+                    BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_DISCONNECT_END;
                 } else
                 {
-                    BleStat.ConnectEnable = 3;
+                    BleStat.ConnectEnable = (int)BLE_CONNECT_STAT.BLE_CONNECT_NONE;
                 }
             }
             // 接続された場合
             else if (sender.ConnectionStatus == BluetoothConnectionStatus.Connected)
             {
-                if (BleStat.ConnectEnable == 3)
+                if (BleStat.ConnectEnable == (int)BLE_CONNECT_STAT.BLE_CONNECT_NONE)
                 {
                     Disconnect();
                     Connect();
@@ -757,14 +757,14 @@ namespace CyroNix.Common
                         }
                         else if (s_rate < 1)
                         {
-                            long l = (long)10000000 / 10;
+                            long l = TimeSpan.TicksPerSecond / 10;
                             long ticks = (d.Ticks + (l / 2));
                             d1 = new DateTime(ticks - (ticks % l), d.Kind);
                             m_SaveMeasDateTime = d1;
                         }
                         else
                         {
-                            long l = (long)10000000 / 10 * 10;
+                            long l = TimeSpan.TicksPerSecond / 10 * 10;
                             long ticks = (d.Ticks + (l / 2));
                             d1 = new DateTime(ticks - (ticks % l), d.Kind);
                             m_SaveMeasDateTime = d1;
@@ -801,7 +801,7 @@ namespace CyroNix.Common
             }
             catch ( Exception e)
             {
-                if ( e.HResult == -2147024882)      // E_OUTOFMEMORY
+                if ( e.HResult == Data.E_OUTOFMEMORY)
                 {
                     Data.MeasDataLimitCount = true;
                 }
