@@ -190,8 +190,8 @@ namespace CyroNix {
             this.MinimizeBox = false;
             this.Name = "FormCom";
             this.Text = "シリアル通信プログラム";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormCom_FormClosed);
+            this.Load += new System.EventHandler(this.FormCom_Load);
             this.GrpSetting.ResumeLayout(false);
             this.GrpSend.ResumeLayout(false);
             this.GrpSend.PerformLayout();

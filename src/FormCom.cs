@@ -163,7 +163,7 @@ namespace CyroNix {
         public FormCom() {
             InitializeComponent();
         }
-        private void Form1_Load(object sender, EventArgs e) {
+        private void FormCom_Load(object sender, EventArgs e) {
             Common.Log.Write("FormCom:Star");
             InitCom();          // 初期値の設定
             MadePortList();    // COMポートドロップダウン設定
@@ -173,7 +173,7 @@ namespace CyroNix {
         }
 
         // 終了
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e) {
+        private void FormCom_FormClosed(object sender, FormClosedEventArgs e) {
             Common.Com.CloseCom();
             Common.Log.Write("FormCom:End");
         }

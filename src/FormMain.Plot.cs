@@ -299,11 +299,11 @@ namespace CyroNix
 			}
 
 			if(dataNum > 0) {
-				double[] xs2 = new double[readIndex];//measValue
-				double?[] xs3 = new double?[readIndex];//RawMeasValue
-				string[] xs4 = new string[readIndex];//batteryValue
-				int[] xs5 = new int[readIndex];//tempValue
-				DateTime[] xs6 = new DateTime[readIndex];//dateValue
+				double[] plotMeasValue = new double[readIndex];//measValue
+				double?[] plotRawMeasValue = new double?[readIndex];//RawMeasValue
+				string[] plotBatteryValue = new string[readIndex];//batteryValue
+				int[] plotTempValue = new int[readIndex];//tempValue
+				DateTime[] plotDateValue = new DateTime[readIndex];//dateValue
 				double[] avg = new double[readIndex];//aveValue
 
 				int dispNum = 0;//dispNum plot.maxRenderIndexに使う
@@ -335,10 +335,10 @@ namespace CyroNix
 					}
 
 					while (baseIndex < dataNum) {
-						xs2[dispNum] = Math.Round(Data.StructMeasData[baseIndex].MeasData * coefficient, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
-						xs3[dispNum] = Math.Round(Data.StructMeasData[baseIndex].MeasData,				 int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
-						xs4[dispNum] = Data.StructMeasData[baseIndex].Battery;								
-						xs5[dispNum] = Data.StructMeasData[baseIndex].Temperature;							
+						plotMeasValue[dispNum] = Math.Round(Data.StructMeasData[baseIndex].MeasData * coefficient, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
+						plotRawMeasValue[dispNum] = Math.Round(Data.StructMeasData[baseIndex].MeasData,				 int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
+						plotBatteryValue[dispNum] = Data.StructMeasData[baseIndex].Battery;								
+						plotTempValue[dispNum] = Data.StructMeasData[baseIndex].Temperature;							
 						queMeasData[cycleIndex] = Math.Round(Data.StructMeasData[baseIndex].MeasData * coefficient, int.Parse(DecimalPointFormat.Replace("F", "")), System.MidpointRounding.AwayFromZero);
 						sumData += Math.Round(Data.StructMeasData[baseIndex].MeasData * coefficient, int.Parse(DecimalPointFormat.Replace("F", "")), System.MidpointRounding.AwayFromZero);
 
@@ -346,7 +346,7 @@ namespace CyroNix
 							measDataNum++;
 						}							
 						cycleIndex++;
-						xs6[dispNum] = Data.StructMeasData[baseIndex].MeasTime;
+						plotDateValue[dispNum] = Data.StructMeasData[baseIndex].MeasTime;
 
 						baseIndex = baseIndex + (int)(dispSpan / meansSpan);//次のデータ取得位置　
 
@@ -371,12 +371,12 @@ namespace CyroNix
 					}
 				}
 
-				Array.Copy(xs2, measValue, dispNum);
-				Array.Copy(xs3, rawMeasValue, dispNum);
-				Array.Copy(xs4, batteryValue, dispNum);
-				Array.Copy(xs5, tempValue, dispNum);
+				Array.Copy(plotMeasValue, measValue, dispNum);
+				Array.Copy(plotRawMeasValue, rawMeasValue, dispNum);
+				Array.Copy(plotBatteryValue, batteryValue, dispNum);
+				Array.Copy(plotTempValue, tempValue, dispNum);
 				Array.Copy(avg, aveValue, dispNum);
-				Array.Copy(xs6, dateValue, dispNum);
+				Array.Copy(plotDateValue, dateValue, dispNum);
 
 				//ここから下のエラーチェック処理
 				if (dispNum - 1 < 0) {

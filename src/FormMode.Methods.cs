@@ -771,9 +771,9 @@ namespace CyroNix
             // Modeに取得したデータにより表示状態を切り替える
             CmbBoxSamplingRate.Items.Clear();
             CmbBoxDisplayRate.Items.Clear();
-            int n0 = Def.GetSamplingRateListNum();
-            int n1 = (Mode.Mode1WriteData.Mode3Sensor != 1) ? 1 : 0;
-            for (int index = n1; index < n0; index++)
+            int listNum = Def.GetSamplingRateListNum();
+            int startIndex = (Mode.Mode1WriteData.Mode3Sensor != 1) ? 1 : 0;
+            for (int index = startIndex; index < listNum; index++)
             {
                 CmbBoxSamplingRate.Items.Add(Def.GetIndexSelectSamplingName(index));
                 CmbBoxDisplayRate.Items.Add(Def.GetIndexSelectSamplingName(index));

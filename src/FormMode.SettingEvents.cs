@@ -64,8 +64,7 @@ namespace CyroNix
             TxtCompHystHi.MaxValue = (decimal)ScaleMaxValue(Mode.GetDecimalpoint());
             try
             {
-                var wData = (uint)((double.Parse(TxtCompHystHi.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
-                Mode.Mode1WriteData.CompHystHi = wData;
+                Mode.Mode1WriteData.CompHystHi = (uint)((double.Parse(TxtCompHystHi.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
             }
             catch (Exception ex)
             {
@@ -86,8 +85,7 @@ namespace CyroNix
             TxtCompHystLo.MaxValue = (decimal)ScaleMaxValue(Mode.GetDecimalpoint());
             try
             {
-                var wData = (uint)((double.Parse(TxtCompHystLo.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
-                Mode.Mode1WriteData.CompHystLo = wData;
+                Mode.Mode1WriteData.CompHystLo = (uint)((double.Parse(TxtCompHystLo.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
             }
             catch (Exception ex)
             {
@@ -335,8 +333,7 @@ namespace CyroNix
             TxtLowCutRate.DecimalPlace = 1;
             try
             {
-                var wData = (uint)((double.Parse(TxtLowCutRate.Text) * 10) + 0.5);
-                Mode.Mode1WriteData.LowCutRate = wData;
+                Mode.Mode1WriteData.LowCutRate = (uint)((double.Parse(TxtLowCutRate.Text) * 10) + 0.5);
             }
             catch (Exception ex)
             {
@@ -471,8 +468,7 @@ namespace CyroNix
         {
             try
             {
-                var wData = uint.Parse(TxtMoveAverage.Text);
-                Mode.Mode1WriteData.MoveAverage = wData;
+                Mode.Mode1WriteData.MoveAverage = uint.Parse(TxtMoveAverage.Text);
             }
             catch (Exception ex)
             {
@@ -484,9 +480,7 @@ namespace CyroNix
 
         private void CmbBoxUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            char wData = Def.GetUnitCode(CmbBoxUnit.SelectedIndex);
-
-            Mode.Mode1WriteData.Unit = wData;
+            Mode.Mode1WriteData.Unit = Def.GetUnitCode(CmbBoxUnit.SelectedIndex);
 
             LblKnPipingRadius.Visible = false;
             TxtKnPipingRadius.Visible = false;
@@ -516,8 +510,7 @@ namespace CyroNix
             TxtKnPipingRadius.DecimalPlace = 2;
             try
             {
-                var wData = (uint)((double.Parse(TxtKnPipingRadius.Text) * 100) + 0.5);
-                Mode.Mode1WriteData.KnPipingRadius = wData;
+                Mode.Mode1WriteData.KnPipingRadius = (uint)((double.Parse(TxtKnPipingRadius.Text) * 100) + 0.5);
             }
             catch (Exception ex)
             {
@@ -658,8 +651,7 @@ namespace CyroNix
             TxtScaleFull1.MinValue = (decimal)ScaleMinValue(Mode.Mode2WriteData.Decimalpoint);
             try
             {
-                var wData = (uint)((double.Parse(TxtScaleFull1.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
-                Mode.Mode2WriteData.ScaleFull = wData;
+                Mode.Mode2WriteData.ScaleFull = (uint)((double.Parse(TxtScaleFull1.Text) * Mode.DecimalpointOverMagnification()) + 0.5);
             }
             catch (Exception ex)
             {

@@ -18,28 +18,28 @@ namespace CyroNix
 
             try
             {
-                int _wk1;
+                int wData;
                 if (double.Parse(TxtScaleMainus.Text) > 0)
                 {
-                    _wk1 = (int)((double.Parse(TxtScaleMainus.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
+                    wData = (int)((double.Parse(TxtScaleMainus.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
                 }
                 else if (double.Parse(TxtScaleMainus.Text) < 0)
                 {
-                    _wk1 = (int)((double.Parse(TxtScaleMainus.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
+                    wData = (int)((double.Parse(TxtScaleMainus.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
                 }
                 else
                 {
-                    _wk1 = 0;
+                    wData = 0;
                 }
-                Common.Mode.Mode1WriteData.ScaleMinus = _wk1;
+                Common.Mode.Mode1WriteData.ScaleMinus = wData;
                 if (Common.Mode.Mode1WriteData.Mode3SelctCompoundGauge == 0)
                 {
                     BtnReadCarbMinus.Enabled = false;
                 }
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                Common.Log.Write("ERROR:" + _ex.Message + ", " + _ex.Source + ", " + _ex.TargetSite?.ToString());
+                Common.Log.Write("ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite?.ToString());
             }
         }
 
@@ -57,24 +57,24 @@ namespace CyroNix
             // ゼロ点		-99,999,999 ～ +99,999,999(1LSB=0.001~1 digit)
             try
             {
-                int _wk1;
+                int wData;
                 if (double.Parse(TxtScaleZero.Text) > 0)
                 {
-                    _wk1 = (int)((double.Parse(TxtScaleZero.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
+                    wData = (int)((double.Parse(TxtScaleZero.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
                 }
                 else if (double.Parse(TxtScaleZero.Text) < 0)
                 {
-                    _wk1 = (int)((double.Parse(TxtScaleZero.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
+                    wData = (int)((double.Parse(TxtScaleZero.Text) * Common.Mode.DecimalpointOverMagnification()) - 0.5);
                 }
                 else
                 {
-                    _wk1 = 0;
+                    wData = 0;
                 }
-                Common.Mode.Mode1WriteData.ScaleZero = _wk1;
+                Common.Mode.Mode1WriteData.ScaleZero = wData;
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                Common.Log.Write("ERROR:" + _ex.Message + ", " + _ex.Source + ", " + _ex.TargetSite?.ToString());
+                Common.Log.Write("ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite?.ToString());
             }
         }
 
@@ -87,29 +87,26 @@ namespace CyroNix
             // フルスケール	1 ～ +99,999,999 (1LSB=0.001 ～ 1digit)
             try
             {
-                uint _wk1;
-                _wk1 = (uint)((double.Parse(TxtScaleFull.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
-                Common.Mode.Mode1WriteData.ScaleFull = _wk1;
+                Common.Mode.Mode1WriteData.ScaleFull = (uint)((double.Parse(TxtScaleFull.Text) * Common.Mode.DecimalpointOverMagnification()) + 0.5);
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                Common.Log.Write("ERROR:" + _ex.Message + ", " + _ex.Source + ", " + _ex.TargetSite?.ToString());
+                Common.Log.Write("ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite?.ToString());
             }
         }
 
         private void CmbBoxUUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int _wk1 = CmbBoxUUnit.SelectedIndex;
-            if (_wk1 == 3 || _wk1 == 4)
+            int index = CmbBoxUUnit.SelectedIndex;
+            if (index == 3 || index == 4)
             {
-                _wk1 = _wk1 + 2;
+                index = index + 2;
             }
-            else if (_wk1 == 5)
+            else if (index == 5)
             {
-                _wk1 = 11;
+                index = 11;
             }
-            char _wk2 = Common.Def.GetUnitCode(_wk1);
-            Common.Mode.Mode1WriteData.U_Unit = _wk2;
+            Common.Mode.Mode1WriteData.U_Unit = Common.Def.GetUnitCode(index);
             ChangeMode1(true);
         }
     }

@@ -570,7 +570,6 @@ namespace CyroNix
         private void BtnGetDate_Click(object sender, EventArgs e)
         {
             Log.Write("FormMode:GetSystemTime");
-            DateTime dt = DateTime.Now;
             this.DispNowTime();
         }
 

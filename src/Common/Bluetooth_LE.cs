@@ -682,10 +682,10 @@ namespace CyroNix.Common
                     //----------------------------
                     // 小数点位置取得
                     //----------------------------
-                    int ii = measCmdData.Substring(1, 5).IndexOf(".");
-                    if ( ii != -1)
+                    int pointIndex = measCmdData.Substring(1, 5).IndexOf(".");
+                    if ( pointIndex != -1)
                     {
-                        Mode.Mode1WriteData.Decimalpoint = (short)ii;
+                        Mode.Mode1WriteData.Decimalpoint = (short)pointIndex;
                     }
                     else
                     {
@@ -749,25 +749,21 @@ namespace CyroNix.Common
                     if (Data.RsvMeasDataCount == 0)
                     {
                         DateTime d = DateTime.Now;
-                        DateTime d1;
                         if (s_rate <= 0.01)
                         {
-                            d1 = d.AddTicks(-(d.Ticks % 1000000));
-                            m_SaveMeasDateTime = d1;
+                            m_SaveMeasDateTime = d.AddTicks(-(d.Ticks % 1000000));
                         }
                         else if (s_rate < 1)
                         {
                             long l = TimeSpan.TicksPerSecond / 10;
                             long ticks = (d.Ticks + (l / 2));
-                            d1 = new DateTime(ticks - (ticks % l), d.Kind);
-                            m_SaveMeasDateTime = d1;
+                            m_SaveMeasDateTime = new DateTime(ticks - (ticks % l), d.Kind);
                         }
                         else
                         {
                             long l = TimeSpan.TicksPerSecond / 10 * 10;
                             long ticks = (d.Ticks + (l / 2));
-                            d1 = new DateTime(ticks - (ticks % l), d.Kind);
-                            m_SaveMeasDateTime = d1;
+                            m_SaveMeasDateTime = new DateTime(ticks - (ticks % l), d.Kind);
                         }
                     }
                     else
@@ -817,10 +813,10 @@ namespace CyroNix.Common
         private bool CheckBCC(string rcvCmdData)
         {
             bool bRetVal = false;
-            string str1 = MadeRcvBCC(rcvCmdData);
-            string str2 = rcvCmdData.Substring(rcvCmdData.Length - 2, 2);
+            string bccData = MadeRcvBCC(rcvCmdData);
+            string rcvBcc = rcvCmdData.Substring(rcvCmdData.Length - 2, 2);
 
-            if ( str1.CompareTo(str2) == 0)
+            if ( bccData.CompareTo(rcvBcc) == 0)
             {
                 bRetVal = true;
             }

@@ -18,7 +18,7 @@ namespace CyroNix.Common
         }
 
         private const int WAIT_STX = 0;
-        private const int WATT_ETX = 1;
+        private const int WAIT_ETX = 1;
         private const int WAIT_BCC = 2;
 
         public static bool m_EnableRcvMeasData = false;
@@ -499,7 +499,7 @@ namespace CyroNix.Common
         {
             try
             {
-                char m_CharData;
+                char charData;
                 int DataLength = m_RsvDataWaitForAnalysis.Length;
 
                 if (DataLength == 0)
@@ -509,24 +509,24 @@ namespace CyroNix.Common
 
                 for (int i = 0; i < DataLength ; i++)
                 {
-                    m_CharData = m_RsvDataWaitForAnalysis[i];
+                    charData = m_RsvDataWaitForAnalysis[i];
                     switch (m_WaitRcvMode)
                     {
                         case WAIT_STX:
                             // 受信データ待ち
-                            if (m_CharData == Const.CODE_STX)
+                            if (charData == Const.CODE_STX)
                             {
-                                m_WaitRcvMode = WATT_ETX;
+                                m_WaitRcvMode = WAIT_ETX;
                             }
-                            else if ((m_CharData == Const.CODE_ACK) || (m_CharData == Const.CODE_NAK))
+                            else if ((charData == Const.CODE_ACK) || (charData == Const.CODE_NAK))
                             {
                                 m_WaitRcvMode = WAIT_STX;
-                                SendEnd(m_CmdProc.RevCommandJob(m_CharData.ToString(), Mode.GetSamplingTime()));
+                                SendEnd(m_CmdProc.RevCommandJob(charData.ToString(), Mode.GetSamplingTime()));
                                 m_Command = "";
                             }
                             break;
-                        case WATT_ETX:
-                            if (m_CharData == Const.CODE_ETX)
+                        case WAIT_ETX:
+                            if (charData == Const.CODE_ETX)
                             {
                                 m_WaitRcvMode = WAIT_STX;
                                 SendEnd(m_CmdProc.RevCommandJob(m_Command, Mode.GetSamplingTime()));
@@ -538,7 +538,7 @@ namespace CyroNix.Common
                             }
                             else
                             {
-                                m_Command = m_Command + m_CharData;
+                                m_Command = m_Command + charData;
                             }
 
                             break;
