@@ -453,7 +453,7 @@ namespace CyroNix
             this.MenuSensorRange_Auto.Name = "MenuSensorRange_Auto";
             this.MenuSensorRange_Auto.Size = new System.Drawing.Size(170, 22);
             this.MenuSensorRange_Auto.Text = "AutoRange";
-            this.MenuSensorRange_Auto.Click += new System.EventHandler(this.MenuRange_Manual_Click);
+            this.MenuSensorRange_Auto.Click += new System.EventHandler(this.MenuRange_AutoRange_Click);
             // 
             // toolStripSeparator3
             // 

@@ -463,7 +463,7 @@ namespace CyroNix
             MenuRange_CheckUpdate(sender, e);
         }
 
-        private void MenuRange_Manual_Click(object sender, System.EventArgs e)
+        private void MenuRange_AutoRange_Click(object sender, System.EventArgs e)
         {
             if (CsvMode == false)
             {
