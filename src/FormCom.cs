@@ -235,13 +235,13 @@ namespace CyroNix {
         // Make BCC Code
         private string MadeBCC(string measCmdData) {
             int count = measCmdData.Length;
-            int tmp = 0;
+            int bccTotal = 0;
             string bcc = "00";
             try {
                 for (int i = 0; i < count; i++) {
-                    tmp += char.Parse(measCmdData.Substring(i, 1));
+                    bccTotal += char.Parse(measCmdData.Substring(i, 1));
                 }
-                bcc = tmp.ToString("X");
+                bcc = bccTotal.ToString("X");
                 bcc = bcc.Substring(bcc.Length - 2, 2);
             } catch (Exception ex) {
                 string log = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;

@@ -782,25 +782,25 @@ namespace CyroNix
 
         private void ProtectEnable()
         {
-            bool tf = (Mode.Mode1WriteData.Protect != 1);
-            GrpBoxUnit.Enabled = tf;
-            GrpBoxAnalogOut.Enabled = tf;
-            GrpBoxCompare.Enabled = tf;
-            GrpBoxOparetionSetting.Enabled = tf;
-            GrpBoxAverege.Enabled = tf;
-            GrpBoxOutputTiming.Enabled = tf;
-            GrpBoxEtc.Enabled = tf;
+            bool enable = (Mode.Mode1WriteData.Protect != 1);
+            GrpBoxUnit.Enabled = enable;
+            GrpBoxAnalogOut.Enabled = enable;
+            GrpBoxCompare.Enabled = enable;
+            GrpBoxOparetionSetting.Enabled = enable;
+            GrpBoxAverege.Enabled = enable;
+            GrpBoxOutputTiming.Enabled = enable;
+            GrpBoxEtc.Enabled = enable;
             if (Mode.Mode1WriteData.Mode3TremNo == 0)   // 総合指示？
             {
-                GrpBoxBackLight.Enabled = tf;
+                GrpBoxBackLight.Enabled = enable;
             }
             else
             {
                 GrpBoxBackLight.Enabled = false;
             }
-            GrpBoxScaleSetting.Enabled = tf;
-            GrpBoxCaribrationSetting.Enabled = tf;
-            GrpBoxUserScale.Enabled = tf;
+            GrpBoxScaleSetting.Enabled = enable;
+            GrpBoxCaribrationSetting.Enabled = enable;
+            GrpBoxUserScale.Enabled = enable;
 
             return;
         }

@@ -622,19 +622,19 @@ namespace CyroNix
         {
             Mode.Mode2WriteData.Decimalpoint = (short)CmbBoxDecimalpoint2.SelectedIndex;
 
-            string f;
+            string format;
             switch (Mode.Mode2WriteData.Decimalpoint)
             {
-                case 0: f = "F0"; break;
-                case 1: f = "F3"; break;
-                case 2: f = "F2"; break;
-                case 3: f = "F1"; break;
-                default: f = "F0"; break;
+                case 0: format = "F0"; break;
+                case 1: format = "F3"; break;
+                case 2: format = "F2"; break;
+                case 3: format = "F1"; break;
+                default: format = "F0"; break;
             }
 
-            TxtScaleZero1.Text = (Mode.Mode2WriteData.ScaleZero / Mode.DecimalpointOverMagnification()).ToString(f);
-            TxtScaleFull1.Text = (Mode.Mode2WriteData.ScaleFull / Mode.DecimalpointOverMagnification()).ToString(f);
-            TxtScaleMainus1.Text = (Mode.Mode2WriteData.ScaleMinus / Mode.DecimalpointOverMagnification()).ToString(f);
+            TxtScaleZero1.Text = (Mode.Mode2WriteData.ScaleZero / Mode.DecimalpointOverMagnification()).ToString(format);
+            TxtScaleFull1.Text = (Mode.Mode2WriteData.ScaleFull / Mode.DecimalpointOverMagnification()).ToString(format);
+            TxtScaleMainus1.Text = (Mode.Mode2WriteData.ScaleMinus / Mode.DecimalpointOverMagnification()).ToString(format);
 
             ChangeMode2(true);
         }
