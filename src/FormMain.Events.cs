@@ -470,8 +470,8 @@ namespace CyroNix
                 if (PrintDialog1.ShowDialog() == DialogResult.OK)
                 {
                     PrintDocument1.Print();
-                    screenBmp.Dispose();
                 }
+                screenBmp.Dispose();
             }
             catch (Exception ex)
             {

@@ -270,6 +270,7 @@ namespace CyroNix
 
 			BlinkTimer.Enabled = false;
 			LblMeasData.BackColor = BackColor;
+			LblAveData.BackColor = BackColor;
 
 			nextIndex = 0;
 			if(measPlot != null) {

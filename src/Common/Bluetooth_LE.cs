@@ -325,6 +325,13 @@ namespace CyroNix.Common
 
                 System.Threading.Thread.Sleep(3000);    // 3sec 待つ
 
+                if (result.Status != DevicePairingResultStatus.Paired)
+                {
+                    m_PairedDeviceInfomation = null;
+                    BleStat.StateText = "ペアリングに失敗しました。";
+                    BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_NONE;
+                    return;
+                }
                 BleStat.StateText = "ペアリングが終了しました。";
                 BleStat.PairEnable = (int)BLE_PAIR_STAT.BLE_PAIR_END;
             }
@@ -733,7 +740,7 @@ namespace CyroNix.Common
                         }
                         if (m_DataValid == false)
                         {
-                            if ((DateTime.Now - Data.StartTime).Seconds < 1)
+                            if ((DateTime.Now - Data.StartTime).TotalSeconds < 1)
                             {
                                 return (true);
                             }

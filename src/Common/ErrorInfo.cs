@@ -85,6 +85,10 @@ namespace CyroNix.Common
             {
                 Exception = obj.Exception;
             }
+            else
+            {
+                Exception = null;
+            }
         }
     }
 }
