@@ -81,14 +81,7 @@ namespace CyroNix.Common
         {
             Message = obj.Message;
             Detail = obj.Detail;
-            if (null != obj.Exception)
-            {
-                Exception = obj.Exception;
-            }
-            else
-            {
-                Exception = null;
-            }
+            Exception = obj.Exception;
         }
     }
 }
